@@ -1,0 +1,430 @@
+using Microsoft.VisualBasic;
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows.Forms;
+
+
+
+namespace WindowsApplication1
+{
+	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
+	public partial class FormInit : Form
+	{
+		private const string EXAMPLE_VERSION = "v.0008";
+		private const int ERROR_NINGUNO = 0;
+		private const int ID_TIPO_COMPROBANTE_TIQUET = 1;
+		private const int ID_TIPO_COMPROBANTE_TIQUE_FACTURA = 2;
+		private const int ID_TIPO_COMPROBANTE_TIQUE_NOTA_DE_CREDITO = 3;
+		private const int ID_TIPO_COMPROBANTE_TIQUE_NOTA_DE_DEBITO = 4;
+		private const int ID_TIPO_COMPROBANTE_DNFH_GENERIC = 21;
+		private const int ID_TIPO_COMPROBANTE_DNFH_INTERNAL_USE = 22;
+		private const int ID_TIPO_COMPROBANTE_DNFH_VALORIZADO_REMITO_R = 51;
+		private const int ID_TIPO_COMPROBANTE_DNFH_VALORIZADO_REMITO_X = 52;
+		private const int ID_TIPO_COMPROBANTE_DNFH_VALORIZADO_RECIBO_X = 53;
+		private const int ID_TIPO_COMPROBANTE_DNFH_VALORIZADO_PRESUPUESTO_X = 54;
+		private const int ID_TIPO_COMPROBANTE_DNFH_VALORIZADO_DONACION = 55;
+		private const int ID_TIPO_DOCUMENTO_NINGUNO = 0;
+		private const int ID_TIPO_DOCUMENTO_DNI = 1;
+		private const int ID_TIPO_DOCUMENTO_CUIL = 2;
+		private const int ID_TIPO_DOCUMENTO_CUIT = 3;
+		private const int ID_TIPO_DOCUMENTO_CEDULA_IDENTIDAD = 4;
+		private const int ID_TIPO_DOCUMENTO_PASAPORTE = 5;
+		private const int ID_TIPO_DOCUMENTO_LIB_CIVICA = 6;
+		private const int ID_TIPO_DOCUMENTO_LIB_ENROLAMIENTO = 7;
+		private const int ID_RESPONSABILIDAD_IVA_NINGUNO = 0;
+		private const int ID_RESPONSABILIDAD_IVA_RESPONSABLE_INSCRIPTO = 1;
+		private const int ID_RESPONSABILIDAD_IVA_NO_RESPONSABLE = 3;
+		private const int ID_RESPONSABILIDAD_IVA_MONOTRIBUTISTA = 4;
+		private const int ID_RESPONSABILIDAD_IVA_CONSUMIDOR_FINAL = 5;
+		private const int ID_RESPONSABILIDAD_IVA_EXENTO = 6;
+		private const int ID_RESPONSABILIDAD_IVA_NO_CATEGORIZADO = 7;
+		private const int ID_RESPONSABILIDAD_IVA_MONOTRIBUTISTA_SOCIAL = 8;
+		private const int ID_RESPONSABILIDAD_IVA_CONTRIBUYENTE_EVENTUAL = 9;
+		private const int ID_RESPONSABILIDAD_IVA_CONTRIBUYENTE_EVENTUAL_SOCIAL = 10;
+		private const int ID_RESPONSABILIDAD_IVA_MONOTRIBUTO_INDEPENDIENTE_PROMOVIDO = 11;
+		private const int ID_MODIFICADOR_AGREGAR_ITEM = 200;
+		private const int ID_MODIFICADOR_ANULAR_ITEM = 201;
+		private const int ID_MODIFICADOR_AGREGAR_ITEM_RETORNO_ENVASES = 202;
+		private const int ID_MODIFICADOR_ANULAR_ITEM_RETORNO_ENVASES = 203;
+		private const int ID_MODIFICADOR_AGREGAR_ITEM_BONIFICACION = 204;
+		private const int ID_MODIFICADOR_ANULAR_ITEM_BONIFICACION = 205;
+		private const int ID_MODIFICADOR_AGREGAR_ITEM_DESCUENTO = 206;
+		private const int ID_MODIFICADOR_ANULAR_ITEM_DESCUENTO = 207;
+		private const int ID_MODIFICADOR_AGREGAR_ITEM_ANTICIPO = 208;
+		private const int ID_MODIFICADOR_ANULAR_ITEM_ANTICIPO = 209;
+		private const int ID_MODIFICADOR_AGREGAR_ITEM_DESCUENTO_ANTICIPO = 210;
+		private const int ID_MODIFICADOR_ANULAR_ITEM_DESCUENTO_ANTICIPO = 211;
+		private const int ID_MODIFICADOR_DESCUENTO = 400;
+		private const int ID_MODIFICADOR_AJUSTE = 401;
+		private const int ID_MODIFICADOR_AJUSTE_NEGATIVO = 402;
+		private const int ID_MODIFICADOR_AUDITORIA_DETALLADA = 500;
+		private const int ID_MODIFICADOR_AUDITORIA_RESUMIDA = 501;
+		private const int ID_MODIFICADOR_AGREGAR = 200;
+		private const int ID_MODIFICADOR_ANULAR = 201;
+		private const int ID_TASA_IVA_NINGUNO = 0;
+		private const int ID_TASA_IVA_EXENTO = 1;
+		private const int ID_TASA_IVA_10_50 = 4;
+		private const int ID_TASA_IVA_21_00 = 5;
+		private const int ID_IMPUESTO_NINGUNO = 0;
+		private const int ID_IMPUESTO_INTERNO_FIJO = 1;
+		private const int ID_IMPUESTO_INTERNO_PORCENTUAL = 2;
+		private const int ID_CODIGO_INTERNO = 1;
+		private const int ID_CODIGO_MATRIX = 2;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_SIN_DESCRIPCION = 0;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_KILOGRAMO = 1;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_METROS = 2;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_METRO_CUADRADO = 3;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_METRO_CUBICO = 4;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_LITROS = 5;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_UNIDAD = 7;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_PAR = 8;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_DOCENA = 9;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_QUILATE = 10;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_MILLAR = 11;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_MEGA_U_INTER_ACT_ANTIB = 12;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_UNIDAD_INT_ACT_INMUNG = 13;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_GRAMO = 14;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_MILIMETRO = 15;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_MILIMETRO_CUBICO = 16;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_KILOMETRO = 17;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_HECTOLITRO = 18;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_MEGA_UNIDAD_INT_ACT_INMUNG = 19;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_CENTIMETRO = 20;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_KILOGRAMO_ACTIVO = 21;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_GRAMO_ACTIVO = 22;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_GRAMO_BASE = 23;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_UIACTHOR = 24;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_JGO_PQT_MAZO_NAIPES = 25;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_MUIACTHOR = 26;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_CENTIMETRO_CUBICO = 27;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_UIACTANT = 28;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_TONELADA = 29;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_DECAMETRO_CUBICO = 30;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_HECTOMETRO_CUBICO = 31;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_KILOMETRO_CUBICO = 32;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_MICROGRAMO = 33;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_NANOGRAMO = 34;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_PICOGRAMO = 35;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_MUIACTANT = 36;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_UIACTIG = 37;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_MILIGRAMO = 41;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_MILILITRO = 47;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_CURIE = 48;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_MILICURIE = 49;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_MICROCURIE = 50;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_U_INTER_ACT_HORMONAL = 51;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_MEGA_U_INTER_ACT_HORMONAL = 52;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_KILOGRAMO_BASE = 53;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_GRUESA = 54;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_MUIACTIG = 55;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_KILOGRAMO_BRUTO = 61;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_PACK = 62;
+		private const int AFIP_CODIGO_UNIDAD_MEDIDA_HORMA = 63;
+		private const int AFIP_CODIGO_OTROS_TRIBUTOS_IMPUESTOS_NACIONALES = 1;
+		private const int AFIP_CODIGO_OTROS_TRIBUTOS_IMPUESTOS_PROVINCIAL = 2;
+		private const int AFIP_CODIGO_OTROS_TRIBUTOS_IMPUESTO_MUNICIPAL = 3;
+		private const int AFIP_CODIGO_OTROS_TRIBUTOS_IMPUESTO_INTERNOS = 4;
+		private const int AFIP_CODIGO_OTROS_TRIBUTOS_INGRESOS_BRUTOS = 5;
+		private const int AFIP_CODIGO_OTROS_TRIBUTOS_PERCEPCION_DE_IVA = 6;
+		private const int AFIP_CODIGO_OTROS_TRIBUTOS_PERCEPCION_DE_INGRESOS_BRUTOS = 7;
+		private const int AFIP_CODIGO_OTROS_TRIBUTOS_PERCEPCION_POR_IMPUESTOS_MUNICIPALES = 8;
+		private const int AFIP_CODIGO_OTROS_TRIBUTOS_OTRAS_PERCEPCIONES = 9;
+		private const int AFIP_CODIGO_OTROS_TRIBUTOS_OTROS = 99;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_CARTA_DE_CREDITO_DOCUMENTARIO = 1;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_CARTAS_DE_CREDITO_SIMPLE = 2;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_CHEQUE = 3;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_CHEQUES_CANCELATORIOS = 4;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_CREDITO_DOCUMENTARIO = 5;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_CUENTA_CORRIENTE = 6;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_DEPOSITO = 7;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_EFECTIVO = 8;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_ENDOSO_DE_CHEQUE = 9;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_FACTURA_DE_CREDITO = 10;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_GARANTIAS_BANCARIAS = 11;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_GIROS = 12;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_LETRAS_DE_CAMBIO = 13;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_MEDIOS_DE_PAGO_DE_COMERCIO_EXTERIOR = 14;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_ORDEN_DE_PAGO_DOCUMENTARIA = 15;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_ORDEN_DE_PAGO_SIMPLE = 16;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_PAGO_CONTRA_REEMBOLSO = 17;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_REMESA_DOCUMENTARIA = 18;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_REMESA_SIMPLE = 19;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_TARJETA_DE_CREDITO = 20;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_TARJETA_DE_DEBITO = 21;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_TICKET = 22;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_TRANSFERENCIA_BANCARIA = 23;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_TRANSFERENCIA_NO_BANCARIA = 24;
+		private const int AFIP_CODIGO_FORMA_DE_PAGO_OTROS_MEDIOS = 99;
+		private const int DOC_EN_PROGRESO = 1003;
+		private const int SUBESTADOS = 1006;
+		private const int JORNADA_FISCAL = 1007;
+		private const int ESTADO_MEM_TRANSACCIONES = 1009;
+		private const int ESTADO_MEM_FISCAL = 1011;
+		private const int MODO_TECNICO = 1012;
+		private const int ESTADO_CERTIFICADOS_DIGITALES = 1013;
+		private const int MODO_FUNCIONAMIENTO_EQUIPO = 1015;
+		private const int ESTADO_ESTACION_RECIBOS = 7001;
+		private const int ESTADO_ESTACION_JOURNAL = 7003;
+		private const int ESTADO_ESTACION_SLIP_SENSOR_VALIDACION = 7004;
+		private const int ESTADO_ESTACION_SLIP_SENSOR_TOF = 7005;
+		private const int ESTADO_ESTACION_SLIP_SENSOR_BOF = 7006;
+		private const int ESTADO_ESTACION_SLIP_VALIDACION_SENSOR_ESPERA = 7008;
+		private const int ESTADO_ESTACION_SELECCIONADA = 7010;
+		private const int ESTADO_CAJON_DINERO = 7012;
+		private const int ESTADO_TAPA = 7013;
+		private const int IMPRESORA_CON_ERROR = 7014;
+		private const int IMPRESORA_EN_LINEA = 7015;
+		private const int ESTADO_CONEXION = 9003;
+		private const int MAX_ANSWER = 65536;
+		private const int MAX_DESCRIPTION = 10000;
+		private const int MAX_COMMAND = 10000;
+
+		private int retorno;
+		private string AlmacenarLogoFiscalNombre;
+		private System.Threading.Thread AlmacenarLogoFiscalThread;
+		private System.Threading.ThreadStart AlmacenarLogoFiscalThreadStart;
+		private MethodInvoker AlmacenarLogoFiscalDeleteChangeGUI;
+		private System.ComponentModel.IContainer components;
+
+		private GroupBox _GroupBox1;
+		private ComboBox _cmbBaudRate;
+		private ComboBox _cmbPort;
+		private Label _Label2;
+		private Label _Label1;
+		private Button _btnConnect;
+		private Button _btnExit;
+		private GroupBox _GroupBox2;
+		private Button _btnZ;
+		private Button _btnX;
+		private Button _btnDllVersion;
+		private GroupBox _GroupBox3;
+		private Button _btnGetFPVersion;
+		private Button _btnGetFiscalizationData;
+		private GroupBox _GroupBox4;
+		private Button _btnOpen;
+		private Button _btnCancel;
+		private Button _btnGetDateTime;
+		private Button _btnPayment;
+		private Button _btnClose;
+		private Button _btnSubtotal;
+		private ToolTip _ToolTip1;
+		private Button _btnItemUp;
+		private StatusStrip _StatusStrip1;
+		private ToolStripStatusLabel _ToolStripStatusLabel1;
+		private ToolStripStatusLabel _ToolStripStatusLabel2;
+		private ToolStripStatusLabel _ToolStripStatusLabel3;
+		private Button _btnItemDown;
+		private Button _btnExtraDescription;
+		private Button _btnDisconnect;
+		private GroupBox _GroupBox5;
+		private Button _btnDownload;
+		private Button _btnAudit;
+		private TextBox _txtTo;
+		private TextBox _txtFrom;
+		private Label _Label4;
+		private Label _Label3;
+		private GroupBox _GroupBox6;
+		private Button _btnCutPaper;
+		private Button _btnFeedPaper;
+		private GroupBox _GroupBox7;
+		private Button _btnOperatingMode;
+		private Button _btnFiscalDay;
+		private Button _btnDocInProgress;
+		private Button _btnLoadLogo;
+		private GroupBox _GroupBox8;
+		private Button _btnDeleteLogo;
+		private Button _btnGetLastVoucherNumber;
+		private GroupBox _GroupBox9;
+		private Button _btnGenericCommand_X;
+		private ComboBox _cmbOpenVoucher;
+		private Label _Label5;
+		private Button _btnUpliftPositiveGlobal;
+		private Button _btnOtherTax;
+		private Button _btnDiscountByIVA;
+		private Button _btnUpliftNegativeGlobal;
+		private Button _btnDiscountGlobal;
+		private Button _btnDocNumberInProgress;
+		private Button _btnSubtotalNet;
+		private Button _btnSubtotalGross;
+		private Label _Label7;
+		private ComboBox _cmbOpenVoucherDNFH;
+		private Label _Label6;
+		private Label _Label8;
+		private GroupBox _GroupBox10;
+		private ComboBox _cmbQueryOfDocInProgress;
+		private Button _btnQueryOfDocInProgress;
+		private Button _btn_MultiFreeLine_DNFH;
+		private Button _btnOpen_DNFH;
+		private Button _btnFreeLine_DNFH;
+		private Label _Label9;
+		private Button _btnPrefernces;
+		private Button _btnGetHeader;
+		private Button _btnSetHeader;
+		private Button _btnGetTrailer;
+		private Button _btnSetTrailer;
+		private Label _Label11;
+		private ComboBox _cmbQueryOfDocInProgress_DNFH;
+		private Button _btnQueryOfDocInProgress_DNFH;
+		private Label _Label10;
+		private Button _btnGetLastVoucherNumber_DNFH;
+		private Button _btnClose_DNFH;
+		private Button _btnPrefernces_DNFH;
+		private ComboBox _cmbGetTypeStatus;
+		private Label _Label12;
+		private Button _btnGetTypeStatus;
+		private Button _btnPrinterStatus;
+		private Button _btnFiscalStatus;
+		private Button _btnErrorDescription;
+		private Button _btnLastError;
+		private Button _Button3;
+		private Microsoft.VisualBasic.PowerPacks.ShapeContainer _ShapeContainer1;
+		private Microsoft.VisualBasic.PowerPacks.RectangleShape _RectangleShape1;
+		private RadioButton _rdbtnByDate;
+		private TextBox _txtTo_date;
+		private TextBox _txtFrom_date;
+		private Label _Label13;
+		private Label _Label14;
+		private RadioButton _rdbtnByClosureZ;
+		private RichTextBox _ctrlRichTextBoxLog;
+		private ToolStripStatusLabel _ToolStripStatusLabel4;
+		private Button _Button4;
+		private Label _labelVersion;
+		private Label _Label16;
+		private TextBox _txtHeaderTrailerDescription;
+		private ComboBox _cmbHeaderTrailerNumber;
+		private Label _Label15;
+		private Microsoft.VisualBasic.PowerPacks.ShapeContainer _ShapeContainer2;
+		private Microsoft.VisualBasic.PowerPacks.LineShape _LineShape1;
+		private ToolStripProgressBar _progressLoadLogo;
+		private Button _btnGenericCommand_TechnicalTticket;
+		private Button _btnLoadLogoBrowser;
+		private Button _btnCancel_DNFH;
+		private Button _btnDownloadPeriodPending;
+		private Button _btnDownloadGetInfo;
+		private Button _btnDownloadPeriodDelete;
+		private GroupBox _GroupBox11;
+		private Label _Label17;
+		private TextBox _LblDateTimeNew;
+		private Button _btnDateTimeSync;
+		private Button _btnDateTimeGet;
+		private Button _btnDateTimeNewSet;
+		private Button _Button1;
+		private Button _Button2;
+		private Button _btnGenericCommand_get_qty_output_fields;
+		private Button _btnGenericCommand_get_return_code;
+		private Button _btnGenericCommand_get_printer_status;
+		private Button _btnGenericCommand_get_fiscal_status;
+		private GroupBox _GroupBox12;
+		private CheckBox _chckEnable;
+		private Button _btnShowLog;
+
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ConfigurarVelocidad(int velocidad);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ConfigurarPuerto([MarshalAs(UnmanagedType.VBByRefStr)] ref string puerto);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int Conectar();
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int Desconectar();
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int Cancelar();
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ComenzarLog(bool incluir_tramas_bajo_nivel);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int DetenerLog();
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int PausarLog();
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ReanudarLog();
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ConsultarUltimoError();
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ConsultarDescripcionDeError(int nro_error, StringBuilder respuesta, int respuesta_largo_maximo);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ConsultarVersionDll(StringBuilder respuesta, int respuesta_largo_maximo, ref int mayor, ref int menor);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ConsultarVersionEquipo(StringBuilder respuesta, int respuesta_largo_maximo, ref int mayor, ref int menor);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ConsultarNumeroPuntoDeVenta(StringBuilder respuesta, int respuesta_largo_maximo);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ConsultarNumeroComprobanteUltimo([MarshalAs(UnmanagedType.VBByRefStr)] ref string tipo_de_comprobante, StringBuilder respuesta, int respuesta_largo_maximo);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ConsultarNumeroComprobanteActual(StringBuilder respuesta, int respuesta_largo_maximo);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ConsultarTipoComprobanteActual(StringBuilder respuesta, int respuesta_largo_maximo);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ConsultarSubTotalBrutoComprobanteActual(StringBuilder respuesta, int respuesta_largo_maximo);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ConsultarSubTotalNetoComprobanteActual(StringBuilder respuesta, int respuesta_largo_maximo);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ConsultarEstado(int id_consulta, ref int respuesta);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int EstablecerEncabezado(int numero_encabezado, [MarshalAs(UnmanagedType.VBByRefStr)] ref string descripcion);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ConsultarEncabezado(int numero_encabezado, StringBuilder respuesta, int respuesta_largo_maximo);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int EstablecerCola(int numero_cola, [MarshalAs(UnmanagedType.VBByRefStr)] ref string descripcion);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ConsultarCola(int numero_cola, StringBuilder respuesta, int respuesta_largo_maximo);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int EstablecerFechaHora([MarshalAs(UnmanagedType.VBByRefStr)] ref string fecha_hora);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ConsultarFechaHora(StringBuilder respuesta, int respuesta_largo_maximo);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ImprimirAuditoria(int id_modificador, [MarshalAs(UnmanagedType.VBByRefStr)] ref string desde, [MarshalAs(UnmanagedType.VBByRefStr)] ref string hasta);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int Descargar([MarshalAs(UnmanagedType.VBByRefStr)] ref string desde, [MarshalAs(UnmanagedType.VBByRefStr)] ref string hasta, [MarshalAs(UnmanagedType.VBByRefStr)] ref string path);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int DescargarPeriodoPendiente([MarshalAs(UnmanagedType.VBByRefStr)] ref string path);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ConfimarDescarga([MarshalAs(UnmanagedType.VBByRefStr)] ref string hasta);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ConsultarFechaPrimerJornadaPendiente(StringBuilder respuesta_periodo_pendiente, int respuesta_periodo_pendiente_largo_maximo);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int CargarDatosCliente([MarshalAs(UnmanagedType.VBByRefStr)] ref string nombre_o_razon_social1, [MarshalAs(UnmanagedType.VBByRefStr)] ref string nombre_o_razon_social2, [MarshalAs(UnmanagedType.VBByRefStr)] ref string domicilio1, [MarshalAs(UnmanagedType.VBByRefStr)] ref string domicilio2, [MarshalAs(UnmanagedType.VBByRefStr)] ref string domicilio3, int id_tipo_documento, [MarshalAs(UnmanagedType.VBByRefStr)] ref string numero_documento, int id_responsabilidad_iva);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int CargarComprobanteAsociado([MarshalAs(UnmanagedType.VBByRefStr)] ref string descripcion);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int AbrirComprobante(int id_tipo_documento);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int CargarTextoExtra([MarshalAs(UnmanagedType.VBByRefStr)] ref string descripcion);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ImprimirItem(int id_modificador, [MarshalAs(UnmanagedType.VBByRefStr)] ref string descripcion, [MarshalAs(UnmanagedType.VBByRefStr)] ref string cantidad, [MarshalAs(UnmanagedType.VBByRefStr)] ref string precio, int id_tasa_iva, int ii_id, [MarshalAs(UnmanagedType.VBByRefStr)] ref string ii_valor, int id_codigo, [MarshalAs(UnmanagedType.VBByRefStr)] ref string codigo, [MarshalAs(UnmanagedType.VBByRefStr)] ref string codigo_unidad_matrix, int codigo_unidad_medida);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ImprimirTextoLibre([MarshalAs(UnmanagedType.VBByRefStr)] ref string descripcion);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int CargarAjuste(int id_modificador, [MarshalAs(UnmanagedType.VBByRefStr)] ref string descripcion, [MarshalAs(UnmanagedType.VBByRefStr)] ref string monto, int id_tasa_iva, [MarshalAs(UnmanagedType.VBByRefStr)] ref string codigo_interno);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int CargarOtrosTributos(int codigo_otros_tributos, [MarshalAs(UnmanagedType.VBByRefStr)] ref string descripcion, [MarshalAs(UnmanagedType.VBByRefStr)] ref string monto, int id_tasa_iva);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int CargarPago(int id_modificador, int codigo_forma_pago, int cantidad_cuotas, [MarshalAs(UnmanagedType.VBByRefStr)] ref string monto, [MarshalAs(UnmanagedType.VBByRefStr)] ref string descripción_cupones, [MarshalAs(UnmanagedType.VBByRefStr)] ref string descripcion, [MarshalAs(UnmanagedType.VBByRefStr)] ref string descripcion_extra1, [MarshalAs(UnmanagedType.VBByRefStr)] ref string descripcion_extra2);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ImprimirSubtotal();
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int CerrarComprobante();
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ImprimirCierreX();
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ImprimirCierreZ();
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int CargarLogo([MarshalAs(UnmanagedType.VBByRefStr)] ref string path);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int EliminarLogo();
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int EnviarComando([MarshalAs(UnmanagedType.VBByRefStr)] ref string comando);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ObtenerRespuesta(IntPtr buffer_salida, int largo_buffer_salida, ref int largo_final_buffer_salida);
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ObtenerCodigoRetorno();
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ObtenerEstadoFiscal();
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ObtenerEstadoImpresora();
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ObtenerCantidadCamposRespuestaExtendida();
+		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+		private static extern int ObtenerRespuestaExtendida(int numero_campo, IntPtr buffer_salida, int largo_buffer_salida, ref int largo_final_buffer_salida);
+	}
+}
