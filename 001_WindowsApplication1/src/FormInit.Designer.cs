@@ -426,5 +426,224 @@ namespace WindowsApplication1
 		private static extern int ObtenerCantidadCamposRespuestaExtendida();
 		[DllImport("EpsonFiscalInterface.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
 		private static extern int ObtenerRespuestaExtendida(int numero_campo, IntPtr buffer_salida, int largo_buffer_salida, ref int largo_final_buffer_salida);
+
+		[global::System.Diagnostics.DebuggerNonUserCode()]
+		protected override void Dispose(bool disposing)
+		{
+			try
+			{
+				if (disposing && components != null)
+					components.Dispose();
+			}
+			finally
+			{
+				base.Dispose(disposing);
+			}
+		}
+
+		private GroupBox Group(string text, int x, int y, int columns, int rows)
+		{
+			GroupBox group = new GroupBox();
+			group.Text = text;
+			group.SetBounds(x, y, 8 + columns * 112, 24 + rows * 27);
+			Controls.Add(group);
+			return group;
+		}
+
+		private T Place<T>(T control, Control parent, string text, int column, int row, int columns = 1) where T : Control
+		{
+			control.Text = text;
+			control.SetBounds(6 + column * 112, 18 + row * 27, columns * 112 - 4, 23);
+			parent.Controls.Add(control);
+			return control;
+		}
+
+		private Button Place(Control parent, string text, int column, int row, EventHandler click)
+		{
+			Button button = Place(new Button(), parent, text, column, row);
+			button.Click += click;
+			return button;
+		}
+
+		private ComboBox Place(Control parent, int column, int row, int columns, ComboBoxStyle style, params object[] items)
+		{
+			ComboBox combo = Place(new ComboBox(), parent, "", column, row, columns);
+			combo.DropDownStyle = style;
+			combo.Items.AddRange(items);
+			combo.SelectedIndex = 0;
+			return combo;
+		}
+
+		[global::System.Diagnostics.DebuggerStepThrough()]
+		private void InitializeComponent()
+		{
+			components = new System.ComponentModel.Container();
+			_ToolTip1 = new ToolTip(components);
+			SuspendLayout();
+
+			_GroupBox1 = Group("Connection", 8, 4, 3, 3);
+			_Label1 = Place(new Label(), _GroupBox1, "Port", 0, 0);
+			_cmbPort = Place(_GroupBox1, 1, 0, 1, ComboBoxStyle.DropDown, "COM1", "COM2", "COM3", "COM4", "usb:USB");
+			_Label2 = Place(new Label(), _GroupBox1, "Baud rate", 0, 1);
+			_cmbBaudRate = Place(_GroupBox1, 1, 1, 1, ComboBoxStyle.DropDownList, "9600", "19200", "38400", "57600", "115200");
+			_btnConnect = Place(_GroupBox1, "Connect", 2, 0, btnConnect_Click);
+			_btnDisconnect = Place(_GroupBox1, "Disconnect", 2, 1, btnDisconnect_Click);
+			_btnExit = Place(_GroupBox1, "Exit", 2, 2, btnExit_Click);
+			_ToolTip1.SetToolTip(_cmbPort, "COMn, or usb: and a name");
+
+			_GroupBox3 = Group("Printer", 8, 113, 3, 6);
+			_btnDllVersion = Place(_GroupBox3, "DLL version", 0, 0, btnDllVersion_Click);
+			_btnGetFPVersion = Place(_GroupBox3, "Printer version", 1, 0, btnGetFPVersion_Click);
+			_btnGetFiscalizationData = Place(_GroupBox3, "Point of sale", 2, 0, btnGetFiscalizationData_Click);
+			_btnGetDateTime = Place(_GroupBox3, "Date and time", 0, 1, null);
+			_Label15 = Place(new Label(), _GroupBox3, "Line", 0, 2);
+			_cmbHeaderTrailerNumber = Place(_GroupBox3, 1, 2, 1, ComboBoxStyle.DropDownList, "1", "2", "3", "4", "5", "6", "7", "8", "9", "10");
+			_Label16 = Place(new Label(), _GroupBox3, "Text", 0, 3);
+			_txtHeaderTrailerDescription = Place(new TextBox(), _GroupBox3, "", 1, 3, 2);
+			_btnSetHeader = Place(_GroupBox3, "Set header", 0, 4, null);
+			_btnGetHeader = Place(_GroupBox3, "Get header", 1, 4, null);
+			_btnSetTrailer = Place(_GroupBox3, "Set trailer", 0, 5, null);
+			_btnGetTrailer = Place(_GroupBox3, "Get trailer", 1, 5, null);
+			_ShapeContainer1 = new Microsoft.VisualBasic.PowerPacks.ShapeContainer();
+			_RectangleShape1 = new Microsoft.VisualBasic.PowerPacks.RectangleShape(2, 50, 332, 110);
+			_ShapeContainer1.Shapes.Add(_RectangleShape1);
+			_GroupBox3.Controls.Add(_ShapeContainer1);
+
+			_GroupBox2 = Group("Closures", 8, 303, 3, 1);
+			_btnX = Place(_GroupBox2, "X closure", 0, 0, null);
+			_btnZ = Place(_GroupBox2, "Z closure", 1, 0, null);
+
+			_GroupBox6 = Group("Paper", 8, 358, 3, 1);
+			_btnFeedPaper = Place(_GroupBox6, "Feed paper", 0, 0, null);
+			_btnCutPaper = Place(_GroupBox6, "Cut paper", 1, 0, null);
+
+			_GroupBox11 = Group("Date and time", 8, 413, 3, 3);
+			_btnDateTimeGet = Place(_GroupBox11, "Get", 0, 0, null);
+			_Label17 = Place(new Label(), _GroupBox11, "New", 0, 1);
+			_LblDateTimeNew = Place(new TextBox(), _GroupBox11, "", 1, 1, 2);
+			_btnDateTimeNewSet = Place(_GroupBox11, "Set", 0, 2, null);
+			_btnDateTimeSync = Place(_GroupBox11, "Sync with this PC", 1, 2, null);
+			_ToolTip1.SetToolTip(_LblDateTimeNew, "yyyy-MM-dd HH:mm:ss");
+
+			_GroupBox12 = Group("Library log", 8, 522, 3, 2);
+			_chckEnable = Place(new CheckBox(), _GroupBox12, "Enable", 0, 0);
+			_Button3 = Place(_GroupBox12, "Pause", 1, 0, null);
+			_Button4 = Place(_GroupBox12, "Resume", 2, 0, null);
+			_btnShowLog = Place(_GroupBox12, "Show log", 0, 1, null);
+
+			_GroupBox4 = Group("Fiscal voucher", 358, 4, 5, 6);
+			_Label5 = Place(new Label(), _GroupBox4, "Type", 0, 0);
+			_cmbOpenVoucher = Place(_GroupBox4, 1, 0, 2, ComboBoxStyle.DropDownList, "TIQUET", "TIQUE_FACTURA", "TIQUE_NOTA_DE_CREDITO", "TIQUE_NOTA_DE_DEBITO");
+			_btnPrefernces = Place(_GroupBox4, "Customer data", 3, 0, null);
+			_btnOpen = Place(_GroupBox4, "Open", 4, 0, null);
+			_Label6 = Place(new Label(), _GroupBox4, "Sell", 0, 1);
+			_btnItemUp = Place(_GroupBox4, "Add item", 1, 1, null);
+			_btnItemDown = Place(_GroupBox4, "Void item", 2, 1, null);
+			_btnExtraDescription = Place(_GroupBox4, "Extra description", 3, 1, null);
+			_btnSubtotal = Place(_GroupBox4, "Subtotal", 4, 1, null);
+			_Label9 = Place(new Label(), _GroupBox4, "Adjust", 0, 2);
+			_btnDiscountGlobal = Place(_GroupBox4, "Global discount", 1, 2, null);
+			_btnDiscountByIVA = Place(_GroupBox4, "Discount 21%", 2, 2, null);
+			_btnUpliftPositiveGlobal = Place(_GroupBox4, "Uplift", 3, 2, null);
+			_btnUpliftNegativeGlobal = Place(_GroupBox4, "Negative uplift", 4, 2, null);
+			_btnOtherTax = Place(_GroupBox4, "Other tax", 1, 3, null);
+			_btnPayment = Place(_GroupBox4, "Pay cash", 2, 3, null);
+			_btnClose = Place(_GroupBox4, "Close", 3, 3, null);
+			_btnCancel = Place(_GroupBox4, "Cancel", 4, 3, null);
+			_Label8 = Place(new Label(), _GroupBox4, "In progress", 0, 4);
+			_cmbQueryOfDocInProgress = Place(_GroupBox4, 1, 4, 2, ComboBoxStyle.DropDownList, "Number", "Type", "Gross subtotal", "Net subtotal");
+			_btnQueryOfDocInProgress = Place(_GroupBox4, "Query", 3, 4, null);
+			_btnGetLastVoucherNumber = Place(_GroupBox4, "Last number", 4, 4, null);
+			_btnDocNumberInProgress = Place(_GroupBox4, "Number", 1, 5, null);
+			_btnSubtotalGross = Place(_GroupBox4, "Gross subtotal", 2, 5, null);
+			_btnSubtotalNet = Place(_GroupBox4, "Net subtotal", 3, 5, null);
+			_ShapeContainer2 = new Microsoft.VisualBasic.PowerPacks.ShapeContainer();
+			_LineShape1 = new Microsoft.VisualBasic.PowerPacks.LineShape(2, 108, 560, 108);
+			_ShapeContainer2.Shapes.Add(_LineShape1);
+			_GroupBox4.Controls.Add(_ShapeContainer2);
+
+			_GroupBox10 = Group("Non-fiscal document (DNFH)", 358, 194, 5, 3);
+			_Label7 = Place(new Label(), _GroupBox10, "Type", 0, 0);
+			_cmbOpenVoucherDNFH = Place(_GroupBox10, 1, 0, 2, ComboBoxStyle.DropDownList, "DNFH_GENERIC", "DNFH_INTERNAL_USE", "DNFH_VALORIZADO_REMITO_R", "DNFH_VALORIZADO_REMITO_X", "DNFH_VALORIZADO_RECIBO_X", "DNFH_VALORIZADO_PRESUPUESTO_X", "DNFH_VALORIZADO_DONACION");
+			_btnPrefernces_DNFH = Place(_GroupBox10, "Customer data", 3, 0, null);
+			_btnOpen_DNFH = Place(_GroupBox10, "Open", 4, 0, null);
+			_Label10 = Place(new Label(), _GroupBox10, "Text", 0, 1);
+			_btnFreeLine_DNFH = Place(_GroupBox10, "Free line", 1, 1, null);
+			_btn_MultiFreeLine_DNFH = Place(_GroupBox10, "Several lines", 2, 1, null);
+			_btnClose_DNFH = Place(_GroupBox10, "Close", 3, 1, null);
+			_btnCancel_DNFH = Place(_GroupBox10, "Cancel", 4, 1, null);
+			_Label11 = Place(new Label(), _GroupBox10, "In progress", 0, 2);
+			_cmbQueryOfDocInProgress_DNFH = Place(_GroupBox10, 1, 2, 2, ComboBoxStyle.DropDownList, "Number", "Type", "Gross subtotal", "Net subtotal");
+			_btnQueryOfDocInProgress_DNFH = Place(_GroupBox10, "Query", 3, 2, null);
+			_btnGetLastVoucherNumber_DNFH = Place(_GroupBox10, "Last number", 4, 2, null);
+
+			_GroupBox5 = Group("Audit and downloads", 358, 303, 5, 3);
+			_rdbtnByClosureZ = Place(new RadioButton(), _GroupBox5, "By Z closure", 0, 0);
+			_rdbtnByClosureZ.Checked = true;
+			_Label3 = Place(new Label(), _GroupBox5, "From", 1, 0);
+			_txtFrom = Place(new TextBox(), _GroupBox5, "1", 2, 0);
+			_Label4 = Place(new Label(), _GroupBox5, "To", 3, 0);
+			_txtTo = Place(new TextBox(), _GroupBox5, "1", 4, 0);
+			_rdbtnByDate = Place(new RadioButton(), _GroupBox5, "By date", 0, 1);
+			_Label13 = Place(new Label(), _GroupBox5, "From", 1, 1);
+			_txtFrom_date = Place(new TextBox(), _GroupBox5, DateTime.Today.ToString("yyyy-MM-dd"), 2, 1);
+			_Label14 = Place(new Label(), _GroupBox5, "To", 3, 1);
+			_txtTo_date = Place(new TextBox(), _GroupBox5, DateTime.Today.ToString("yyyy-MM-dd"), 4, 1);
+			_btnAudit = Place(_GroupBox5, "Print audit", 0, 2, null);
+			_btnDownload = Place(_GroupBox5, "Download", 1, 2, null);
+			_btnDownloadGetInfo = Place(_GroupBox5, "First pending day", 2, 2, null);
+			_btnDownloadPeriodPending = Place(_GroupBox5, "Pending period", 3, 2, null);
+			_btnDownloadPeriodDelete = Place(_GroupBox5, "Confirm download", 4, 2, null);
+
+			_GroupBox7 = Group("Status", 932, 4, 3, 4);
+			_btnOperatingMode = Place(_GroupBox7, "Operating mode", 0, 0, null);
+			_btnFiscalDay = Place(_GroupBox7, "Fiscal day", 1, 0, null);
+			_btnDocInProgress = Place(_GroupBox7, "Document open", 2, 0, null);
+			_Label12 = Place(new Label(), _GroupBox7, "Status", 0, 1);
+			_cmbGetTypeStatus = Place(_GroupBox7, 1, 1, 1, ComboBoxStyle.DropDownList, "DOC_EN_PROGRESO", "SUBESTADOS", "JORNADA_FISCAL", "ESTADO_MEM_TRANSACCIONES", "ESTADO_MEM_FISCAL", "MODO_TECNICO", "ESTADO_CERTIFICADOS_DIGITALES", "MODO_FUNCIONAMIENTO_EQUIPO", "ESTADO_ESTACION_RECIBOS", "ESTADO_ESTACION_JOURNAL", "ESTADO_ESTACION_SLIP_SENSOR_VALIDACION", "ESTADO_ESTACION_SLIP_SENSOR_TOF", "ESTADO_ESTACION_SLIP_SENSOR_BOF", "ESTADO_ESTACION_SLIP_VALIDACION_SENSOR_ESPERA", "ESTADO_ESTACION_SELECCIONADA", "ESTADO_CAJON_DINERO", "ESTADO_TAPA", "IMPRESORA_CON_ERROR", "IMPRESORA_EN_LINEA", "ESTADO_CONEXION");
+			_btnGetTypeStatus = Place(_GroupBox7, "Get status", 2, 1, null);
+			_btnPrinterStatus = Place(_GroupBox7, "Printer status", 0, 2, null);
+			_btnFiscalStatus = Place(_GroupBox7, "Fiscal status", 1, 2, null);
+			_btnLastError = Place(_GroupBox7, "Last error", 2, 2, null);
+			_btnErrorDescription = Place(_GroupBox7, "Error description", 0, 3, null);
+
+			_GroupBox9 = Group("Generic command", 932, 140, 3, 3);
+			_btnGenericCommand_X = Place(_GroupBox9, "X report", 0, 0, null);
+			_btnGenericCommand_TechnicalTticket = Place(_GroupBox9, "Technical ticket", 1, 0, null);
+			_Button1 = Place(_GroupBox9, "Answer", 2, 0, null);
+			_Button2 = Place(_GroupBox9, "Answer fields", 0, 1, null);
+			_btnGenericCommand_get_qty_output_fields = Place(_GroupBox9, "Field count", 1, 1, null);
+			_btnGenericCommand_get_return_code = Place(_GroupBox9, "Return code", 2, 1, null);
+			_btnGenericCommand_get_printer_status = Place(_GroupBox9, "Printer status", 0, 2, null);
+			_btnGenericCommand_get_fiscal_status = Place(_GroupBox9, "Fiscal status", 1, 2, null);
+
+			_GroupBox8 = Group("Logo", 932, 249, 3, 1);
+			_btnLoadLogoBrowser = Place(_GroupBox8, "Pick file...", 0, 0, null);
+			_btnLoadLogo = Place(_GroupBox8, "Load logo", 1, 0, null);
+			_btnDeleteLogo = Place(_GroupBox8, "Delete logo", 2, 0, null);
+
+			_labelVersion = new Label();
+			_labelVersion.Text = "Example " + EXAMPLE_VERSION;
+			_labelVersion.SetBounds(934, 308, 200, 20);
+			Controls.Add(_labelVersion);
+			_ctrlRichTextBoxLog = new RichTextBox();
+			_ctrlRichTextBoxLog.SetBounds(358, 412, 918, 192);
+			Controls.Add(_ctrlRichTextBoxLog);
+
+			_ToolStripStatusLabel1 = new ToolStripStatusLabel("Connection:");
+			_ToolStripStatusLabel2 = new ToolStripStatusLabel("Disconnected");
+			_ToolStripStatusLabel3 = new ToolStripStatusLabel("Last return code:");
+			_ToolStripStatusLabel4 = new ToolStripStatusLabel("-");
+			_progressLoadLogo = new ToolStripProgressBar();
+			_progressLoadLogo.Visible = false;
+			_StatusStrip1 = new StatusStrip();
+			_StatusStrip1.Items.AddRange(new ToolStripItem[] { _ToolStripStatusLabel1, _ToolStripStatusLabel2, _ToolStripStatusLabel3, _ToolStripStatusLabel4, _progressLoadLogo });
+			Controls.Add(_StatusStrip1);
+
+			ClientSize = new System.Drawing.Size(1284, 632);
+			Text = "Fiscal printer example";
+			ResumeLayout(false);
+			PerformLayout();
+		}
 	}
 }

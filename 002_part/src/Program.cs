@@ -51,7 +51,7 @@ class Program
     internal static extern int CargarTextoExtra(String pCadena);
 
     [DllImport("EpsonFiscalInterface", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
-    internal static extern int ConsultarDescripcionDeError(int Codigo, System.Text.StringBuilder Descripcion, ref int Tam);
+    internal static extern int ConsultarDescripcionDeError(int Codigo, System.Text.StringBuilder Descripcion, int Tam);
 
     [DllImport("EpsonFiscalInterface", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
     internal static extern int ImprimirAuditoria(int fichero, String desde, String hasta);
@@ -237,7 +237,7 @@ class Program
         var bufLen = 1024;
         System.Text.StringBuilder desc = new System.Text.StringBuilder(bufLen);
 
-        ConsultarDescripcionDeError(Codigo, desc, ref bufLen);
+        ConsultarDescripcionDeError(Codigo, desc, bufLen);
         
         return desc.ToString();
     }
