@@ -17,29 +17,67 @@ static const char *descripcion[] = { "No error", "Printer not connected", "Inval
 
 typedef struct { int docs; double total; char fecha[11]; } Cierre;
 
-static char puerto[64], identificacion[10][256], item[100][256];
+static char puerto[64], identificacion[10][256], item[100][256], campo[32][256];
 static int velocidad, conectado, punto_de_venta = 1, doc_tipo, asociado, items, ultimo[64];
-static int jornada_abierta, docs_dia, cierres_x, zetas, ultimo_rc;
-static double bruto, neto, total_dia;
+static int jornada_abierta, docs_dia, cierres_x, zetas, ultimo_rc, campos, pendientes;
+static double bruto, neto, pagado, total_dia;
 static Cierre cierre[1000];
 static FILE *log_archivo;
 static long desfase;
 
+/* Ends a call: its code and the answer fields it gave become the last answer. */
 static int fin(const char *funcion, int rc)
 {
 	ultimo_rc = rc;
+	campos = pendientes;
+	pendientes = 0;
 	if (log_archivo) { fprintf(log_archivo, "%s -> 0x%04X\n", funcion, rc); fflush(log_archivo); }
 	return rc;
 }
 #define EXIGIR(condicion, error) if (!(condicion)) return fin(__func__, error)
 #define FIN(rc) return fin(__func__, rc)
 
+/* What a call needs besides the connection: NINGUNO no document open, ALGUNO one open, FISCAL or NO_FISCAL one of that kind. */
+enum { CUALQUIERA, NINGUNO, ALGUNO, FISCAL, NO_FISCAL };
+static int fiscal(int tipo) { return tipo >= 1 && tipo <= 4; }
+static int no_fiscal(int tipo) { return tipo == 21 || tipo == 22 || (tipo >= 51 && tipo <= 55); }
+static int requiere(int doc)
+{
+	if (!conectado) return E_CONEXION;
+	if (doc == NINGUNO) return doc_tipo ? E_DOC_ABIERTO : OK;
+	if (doc != CUALQUIERA && !doc_tipo) return E_SIN_DOC;
+	return (doc == FISCAL && !fiscal(doc_tipo)) || (doc == NO_FISCAL && !no_fiscal(doc_tipo)) ? E_TIPO_DOC : OK;
+}
+#define REQUIERE(doc) { int rc_ = requiere(doc); if (rc_) return fin(__func__, rc_); }
+
 static void copiar(char *destino, int largo, const char *texto) { if (destino && largo > 0) snprintf(destino, largo, "%s", texto); }
 static int numero(const char *texto, double *valor) { char *resto; *valor = strtod(texto, &resto); return *texto && !*resto; }
 static int entero(const char *texto, long *valor) { char *resto; *valor = strtol(texto, &resto, 10); return *texto >= '0' && *texto <= '9' && !*resto; }
 static double tasa(int id) { return id == 0 || id == 1 ? 0 : id == 4 ? 10.5 : id == 5 ? 21 : -1; }
-static int fiscal(int tipo) { return tipo >= 1 && tipo <= 4; }
-static int no_fiscal(int tipo) { return tipo == 21 || tipo == 22 || (tipo >= 51 && tipo <= 55); }
+
+static void responder_numero(const char *formato, double valor)
+{
+	if (pendientes < 32) snprintf(campo[pendientes++], 256, formato, valor);
+}
+
+/* Adds an amount to the document: the gross subtotal takes it whole, the net one without its IVA. */
+static int sumar(const char *importe, int id_tasa_iva, int signo)
+{
+	double monto, t = tasa(id_tasa_iva);
+	if (!numero(importe, &monto) || t < 0) return E_PARAM;
+	bruto += signo * monto;
+	neto += signo * monto / (1 + t / 100);
+	return OK;
+}
+
+static int consultar(char *respuesta, int largo, const char *formato, double valor)
+{
+	char texto[64]; int rc = requiere(ALGUNO);
+	if (rc) return rc;
+	snprintf(texto, sizeof texto, formato, valor);
+	copiar(respuesta, largo, texto);
+	return OK;
+}
 
 static int fecha(const char *texto, char *normal)
 {
@@ -144,7 +182,7 @@ int ConsultarVersionDll(char *respuesta, int largo, int *mayor, int *menor)
 int ConsultarVersionEquipo(char *respuesta, int largo, int *mayor, int *menor)
 {
 	char texto[128];
-	EXIGIR(conectado, E_CONEXION);
+	REQUIERE(CUALQUIERA);
 	*mayor = 2; *menor = 1;
 	snprintf(texto, sizeof texto, "stand-in printer on %s at %d bps", puerto, velocidad);
 	copiar(respuesta, largo, texto);
@@ -154,7 +192,7 @@ int ConsultarVersionEquipo(char *respuesta, int largo, int *mayor, int *menor)
 int ConsultarNumeroPuntoDeVenta(char *respuesta, int largo)
 {
 	char texto[8];
-	EXIGIR(conectado, E_CONEXION);
+	REQUIERE(CUALQUIERA);
 	snprintf(texto, sizeof texto, "%05d", punto_de_venta);
 	copiar(respuesta, largo, texto);
 	FIN(OK);
@@ -162,52 +200,43 @@ int ConsultarNumeroPuntoDeVenta(char *respuesta, int largo)
 
 int AbrirComprobante(int tipo)
 {
-	EXIGIR(conectado, E_CONEXION);
-	EXIGIR(!doc_tipo, E_DOC_ABIERTO);
+	REQUIERE(NINGUNO);
 	EXIGIR(fiscal(tipo) || no_fiscal(tipo), E_PARAM);
 	EXIGIR(tipo < 3 || tipo > 4 || asociado, E_ASOCIADO);
-	doc_tipo = tipo; items = 0; bruto = neto = 0;
+	doc_tipo = tipo; items = 0; bruto = neto = pagado = 0;
 	jornada_abierta = 1;
 	FIN(OK);
 }
 
 int CargarTextoExtra(const char *descripcion_extra)
 {
-	EXIGIR(conectado, E_CONEXION);
-	EXIGIR(doc_tipo, E_SIN_DOC);
+	REQUIERE(ALGUNO);
 	FIN(descripcion_extra[0] ? OK : E_PARAM);
 }
 
 int ImprimirItem(int id_modificador, const char *desc, const char *cantidad, const char *precio, int id_tasa_iva, int ii_id,
 	const char *ii_valor, int id_codigo, const char *codigo, const char *codigo_unidad_matrix, int codigo_unidad_medida)
 {
-	double c, p, t = tasa(id_tasa_iva); char clave[256]; int i;
-	EXIGIR(conectado, E_CONEXION);
-	EXIGIR(doc_tipo, E_SIN_DOC);
-	EXIGIR(fiscal(doc_tipo), E_TIPO_DOC);
-	EXIGIR(numero(cantidad, &c) && numero(precio, &p) && t >= 0 && (id_modificador == 200 || id_modificador == 201), E_PARAM);
+	double c, p; char clave[256], importe[64]; int i;
+	REQUIERE(FISCAL);
+	EXIGIR(numero(cantidad, &c) && numero(precio, &p) && tasa(id_tasa_iva) >= 0 && (id_modificador == 200 || id_modificador == 201), E_PARAM);
 	snprintf(clave, sizeof clave, "%s|%s|%s|%d", desc, cantidad, precio, id_tasa_iva);
+	snprintf(importe, sizeof importe, "%.17g", c * p);
 	if (id_modificador == 201)
 	{
 		for (i = 0; i < items && strcmp(item[i], clave); i++);
 		EXIGIR(i < items, E_ITEM);
 		item[i][0] = 0;
-		c = -c;
+		FIN(sumar(importe, id_tasa_iva, -1));
 	}
-	else
-	{
-		EXIGIR(items < 100, E_MEMORIA);
-		copiar(item[items++], 256, clave);
-	}
-	bruto += c * p;
-	neto += c * p / (1 + t / 100);
-	FIN(OK);
+	EXIGIR(items < 100, E_MEMORIA);
+	copiar(item[items++], 256, clave);
+	FIN(sumar(importe, id_tasa_iva, 1));
 }
 
 int CerrarComprobante(void)
 {
-	EXIGIR(conectado, E_CONEXION);
-	EXIGIR(doc_tipo, E_SIN_DOC);
+	REQUIERE(ALGUNO);
 	ultimo[doc_tipo]++;
 	docs_dia++;
 	total_dia += bruto;
@@ -217,24 +246,98 @@ int CerrarComprobante(void)
 
 int Cancelar(void)
 {
-	EXIGIR(conectado, E_CONEXION);
-	EXIGIR(doc_tipo, E_SIN_DOC);
+	REQUIERE(ALGUNO);
 	doc_tipo = asociado = 0;
 	FIN(OK);
 }
 
+int CargarDatosCliente(const char *nombre1, const char *nombre2, const char *domicilio1, const char *domicilio2, const char *domicilio3,
+	int id_tipo_documento, const char *numero_documento, int id_responsabilidad_iva)
+{
+	REQUIERE(NINGUNO);
+	EXIGIR(nombre1[0] && id_tipo_documento >= 0 && id_tipo_documento <= 7 && id_responsabilidad_iva >= 0 && id_responsabilidad_iva <= 11 && id_responsabilidad_iva != 2, E_PARAM);
+	FIN(OK);
+}
+
+int CargarComprobanteAsociado(const char *desc)
+{
+	REQUIERE(NINGUNO);
+	EXIGIR(desc[0], E_PARAM);
+	asociado = 1;
+	FIN(OK);
+}
+
+int CargarAjuste(int id_modificador, const char *desc, const char *monto, int id_tasa_iva, const char *codigo_interno)
+{
+	REQUIERE(FISCAL);
+	EXIGIR(id_modificador >= 400 && id_modificador <= 402, E_PARAM);
+	FIN(sumar(monto, id_tasa_iva, id_modificador == 401 ? 1 : -1));
+}
+
+int CargarOtrosTributos(int codigo, const char *desc, const char *monto, int id_tasa_iva)
+{
+	REQUIERE(FISCAL);
+	EXIGIR((codigo >= 1 && codigo <= 9) || codigo == 99, E_PARAM);
+	FIN(sumar(monto, id_tasa_iva, 1));
+}
+
+/* The answer: what is paid so far and what remains to pay (negative: the change). */
+int CargarPago(int id_modificador, int codigo_forma_pago, int cuotas, const char *monto, const char *cupones, const char *desc,
+	const char *extra1, const char *extra2)
+{
+	double importe;
+	REQUIERE(FISCAL);
+	EXIGIR(numero(monto, &importe) && (id_modificador == 200 || id_modificador == 201) && ((codigo_forma_pago >= 1 && codigo_forma_pago <= 24) || codigo_forma_pago == 99), E_PARAM);
+	pagado += id_modificador == 200 ? importe : -importe;
+	responder_numero("%.2f", pagado);
+	responder_numero("%.2f", bruto - pagado);
+	FIN(OK);
+}
+
+int ImprimirSubtotal(void)
+{
+	REQUIERE(FISCAL);
+	responder_numero("%.2f", bruto);
+	responder_numero("%.2f", neto);
+	FIN(OK);
+}
+
+int ConsultarNumeroComprobanteUltimo(const char *tipo, char *respuesta, int largo)
+{
+	long t;
+	char texto[16];
+	REQUIERE(CUALQUIERA);
+	EXIGIR(entero(tipo, &t) && (fiscal(t) || no_fiscal(t)), E_PARAM);
+	snprintf(texto, sizeof texto, "%08d", ultimo[t]);
+	copiar(respuesta, largo, texto);
+	FIN(OK);
+}
+
+int ConsultarNumeroComprobanteActual(char *respuesta, int largo) { FIN(consultar(respuesta, largo, "%08.0f", ultimo[doc_tipo] + 1)); }
+int ConsultarTipoComprobanteActual(char *respuesta, int largo) { FIN(consultar(respuesta, largo, "%.0f", doc_tipo)); }
+int ConsultarSubTotalBrutoComprobanteActual(char *respuesta, int largo) { FIN(consultar(respuesta, largo, "%.2f", bruto)); }
+int ConsultarSubTotalNetoComprobanteActual(char *respuesta, int largo) { FIN(consultar(respuesta, largo, "%.2f", neto)); }
+
+int ObtenerCantidadCamposRespuestaExtendida(void) { return campos; }
+
+int ObtenerRespuestaExtendida(int numero_campo, char *buffer, int largo, int *largo_final)
+{
+	if (numero_campo < 1 || numero_campo > campos) return E_PARAM;
+	copiar(buffer, largo, campo[numero_campo - 1]);
+	*largo_final = strlen(buffer);
+	return OK;
+}
+
 int ImprimirCierreX(void)
 {
-	EXIGIR(conectado, E_CONEXION);
-	EXIGIR(!doc_tipo, E_DOC_ABIERTO);
+	REQUIERE(NINGUNO);
 	cierres_x++;
 	FIN(OK);
 }
 
 int ImprimirCierreZ(void)
 {
-	EXIGIR(conectado, E_CONEXION);
-	EXIGIR(!doc_tipo, E_DOC_ABIERTO);
+	REQUIERE(NINGUNO);
 	EXIGIR(zetas < 1000, E_MEMORIA);
 	cierre[zetas].docs = docs_dia;
 	cierre[zetas].total = total_dia;
@@ -247,7 +350,7 @@ int ImprimirCierreZ(void)
 int ImprimirAuditoria(int id_modificador, const char *desde, const char *hasta)
 {
 	int primero, ultimo_z, rc;
-	EXIGIR(conectado, E_CONEXION);
+	REQUIERE(CUALQUIERA);
 	EXIGIR(id_modificador == 500 || id_modificador == 501, E_PARAM);
 	rc = rango(desde, hasta, &primero, &ultimo_z);
 	FIN(rc);
@@ -256,7 +359,7 @@ int ImprimirAuditoria(int id_modificador, const char *desde, const char *hasta)
 int Descargar(const char *desde, const char *hasta, const char *path)
 {
 	int primero, ultimo_z, rc;
-	EXIGIR(conectado, E_CONEXION);
+	REQUIERE(CUALQUIERA);
 	rc = rango(desde, hasta, &primero, &ultimo_z);
 	FIN(rc ? rc : descargar(primero, ultimo_z, path));
 }
@@ -266,7 +369,7 @@ int EnviarComando(const char *comando)
 {
 	char copia[4096], *campo[64], *resto; int n = 0, i; unsigned codigo, extension;
 	if (!comando[0]) return OK;
-	EXIGIR(conectado, E_CONEXION);
+	REQUIERE(CUALQUIERA);
 	copiar(copia, sizeof copia, comando);
 	for (resto = copia; resto && n < 64; n++) { campo[n] = resto; if ((resto = strchr(resto, '|'))) *resto++ = 0; }
 	EXIGIR(n >= 2 && strlen(campo[0]) == 4 && strlen(campo[1]) == 4 && sscanf(campo[0], "%4x", &codigo) == 1 && sscanf(campo[1], "%4x", &extension) == 1, E_FORMATO);

@@ -18,6 +18,7 @@ sealed class Window : IDisposable
 			return;
 		Get<ComboBox>("cmbPort").Text = port;
 		Click("btnConnect");
+		Click("btnCancel");
 	}
 
 	public T Get<T>(string name)
@@ -32,6 +33,13 @@ sealed class Window : IDisposable
 		int before = log.TextLength;
 		Get<Button>(button).PerformClick();
 		return log.Text.Substring(before);
+	}
+
+	// What the call returned: the last field of the line that the click appended.
+	public string Data(string button)
+	{
+		string line = Click(button).TrimEnd('\n');
+		return line.Substring(line.LastIndexOf(" | ") + 3);
 	}
 
 	public string Status => Get<StatusStrip>("StatusStrip1").Items[1].Text;

@@ -1,4 +1,6 @@
 using System;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 
@@ -6,7 +8,9 @@ namespace WindowsApplication1
 {
 	public partial class FormInit
 	{
-		private delegate int ConsultaVersion(StringBuilder respuesta, int respuesta_largo_maximo, ref int mayor, ref int menor);
+		private delegate int VersionQuery(StringBuilder respuesta, int respuesta_largo_maximo, ref int mayor, ref int menor);
+
+		private static readonly Func<StringBuilder, int, int>[] VoucherInProgressQueries = { ConsultarNumeroComprobanteActual, ConsultarTipoComprobanteActual, ConsultarSubTotalBrutoComprobanteActual, ConsultarSubTotalNetoComprobanteActual };
 
 		public FormInit()
 		{
@@ -37,11 +41,62 @@ namespace WindowsApplication1
 			return ShowResult(consulta.Method.Name, consulta(respuesta, MAX_ANSWER), respuesta.ToString());
 		}
 
-		private void Version(ConsultaVersion consulta)
+		private void Version(VersionQuery consulta)
 		{
 			StringBuilder respuesta = new StringBuilder(MAX_ANSWER);
 			int mayor = 0, menor = 0;
 			ShowResult(consulta.Method.Name, consulta(respuesta, MAX_ANSWER, ref mayor, ref menor), respuesta + " | " + mayor + "." + menor);
+		}
+
+		// The designer's constant of that name.
+		private static int Constant(string nombre)
+		{
+			return (int)typeof(FormInit).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+		}
+
+		// The fields of the printer's last answer.
+		private string AnswerFields()
+		{
+			IntPtr buffer = Marshal.AllocHGlobal(MAX_ANSWER);
+			string campos = "";
+			int largo = 0;
+			for (int campo = 1; campo <= ObtenerCantidadCamposRespuestaExtendida(); campo++)
+			{
+				ObtenerRespuestaExtendida(campo, buffer, MAX_ANSWER, ref largo);
+				campos += (campo > 1 ? " | " : "") + Marshal.PtrToStringAnsi(buffer, largo);
+			}
+			Marshal.FreeHGlobal(buffer);
+			return campos;
+		}
+
+		private void OpenVoucher(ComboBox tipos)
+		{
+			ShowResult("AbrirComprobante", AbrirComprobante(Constant("ID_TIPO_COMPROBANTE_" + tipos.Text)));
+		}
+
+		private void LastNumber(ComboBox tipos)
+		{
+			string tipo = Constant("ID_TIPO_COMPROBANTE_" + tipos.Text).ToString();
+			StringBuilder respuesta = new StringBuilder(MAX_ANSWER);
+			ShowResult("ConsultarNumeroComprobanteUltimo", ConsultarNumeroComprobanteUltimo(ref tipo, respuesta, MAX_ANSWER), respuesta.ToString());
+		}
+
+		private void LoadSampleCustomer()
+		{
+			string nombre1 = "Sample customer", nombre2 = "", domicilio1 = "Sample street 123", domicilio2 = "", domicilio3 = "", documento = "20123456786";
+			ShowResult("CargarDatosCliente", CargarDatosCliente(ref nombre1, ref nombre2, ref domicilio1, ref domicilio2, ref domicilio3, ID_TIPO_DOCUMENTO_CUIT, ref documento, ID_RESPONSABILIDAD_IVA_RESPONSABLE_INSCRIPTO));
+		}
+
+		private void PrintSampleItem(int modificador)
+		{
+			string descripcion = "Sample item", cantidad = "2", precio = "121.00", impuesto_interno = "0", codigo = "7790001000014", codigo_matrix = "";
+			ShowResult("ImprimirItem", ImprimirItem(modificador, ref descripcion, ref cantidad, ref precio, ID_TASA_IVA_21_00, ID_IMPUESTO_NINGUNO, ref impuesto_interno, ID_CODIGO_INTERNO, ref codigo, ref codigo_matrix, AFIP_CODIGO_UNIDAD_MEDIDA_UNIDAD));
+		}
+
+		private void Adjust(int modificador, string descripcion, string monto, int tasa)
+		{
+			string codigo_interno = "";
+			ShowResult("CargarAjuste", CargarAjuste(modificador, ref descripcion, ref monto, tasa, ref codigo_interno));
 		}
 
 		private void btnConnect_Click(object sender, EventArgs e)
@@ -76,6 +131,106 @@ namespace WindowsApplication1
 		private void btnGetFiscalizationData_Click(object sender, EventArgs e)
 		{
 			Query(ConsultarNumeroPuntoDeVenta);
+		}
+
+		private void btnPrefernces_Click(object sender, EventArgs e)
+		{
+			string comprobante_asociado = "Tique factura 00001-00000012";
+			LoadSampleCustomer();
+			ShowResult("CargarComprobanteAsociado", CargarComprobanteAsociado(ref comprobante_asociado));
+		}
+
+		private void btnOpen_Click(object sender, EventArgs e)
+		{
+			OpenVoucher(_cmbOpenVoucher);
+		}
+
+		private void btnItemUp_Click(object sender, EventArgs e)
+		{
+			PrintSampleItem(ID_MODIFICADOR_AGREGAR);
+		}
+
+		private void btnItemDown_Click(object sender, EventArgs e)
+		{
+			PrintSampleItem(ID_MODIFICADOR_ANULAR);
+		}
+
+		private void btnExtraDescription_Click(object sender, EventArgs e)
+		{
+			string descripcion = "Sample extra description";
+			ShowResult("CargarTextoExtra", CargarTextoExtra(ref descripcion));
+		}
+
+		private void btnDiscountGlobal_Click(object sender, EventArgs e)
+		{
+			Adjust(ID_MODIFICADOR_DESCUENTO, "Global discount", "10.00", ID_TASA_IVA_NINGUNO);
+		}
+
+		private void btnDiscountByIVA_Click(object sender, EventArgs e)
+		{
+			Adjust(ID_MODIFICADOR_DESCUENTO, "Discount on IVA 21%", "12.10", ID_TASA_IVA_21_00);
+		}
+
+		private void btnUpliftPositiveGlobal_Click(object sender, EventArgs e)
+		{
+			Adjust(ID_MODIFICADOR_AJUSTE, "Uplift", "5.00", ID_TASA_IVA_NINGUNO);
+		}
+
+		private void btnUpliftNegativeGlobal_Click(object sender, EventArgs e)
+		{
+			Adjust(ID_MODIFICADOR_AJUSTE_NEGATIVO, "Negative uplift", "2.00", ID_TASA_IVA_NINGUNO);
+		}
+
+		private void btnOtherTax_Click(object sender, EventArgs e)
+		{
+			string descripcion = "IVA perception", monto = "3.00";
+			ShowResult("CargarOtrosTributos", CargarOtrosTributos(AFIP_CODIGO_OTROS_TRIBUTOS_PERCEPCION_DE_IVA, ref descripcion, ref monto, ID_TASA_IVA_NINGUNO));
+		}
+
+		private void btnSubtotal_Click(object sender, EventArgs e)
+		{
+			ShowResult("ImprimirSubtotal", ImprimirSubtotal(), AnswerFields());
+		}
+
+		private void btnPayment_Click(object sender, EventArgs e)
+		{
+			string monto = "100.00", cupones = "", descripcion = "Cash", descripcion_extra1 = "", descripcion_extra2 = "";
+			ShowResult("CargarPago", CargarPago(ID_MODIFICADOR_AGREGAR, AFIP_CODIGO_FORMA_DE_PAGO_EFECTIVO, 0, ref monto, ref cupones, ref descripcion, ref descripcion_extra1, ref descripcion_extra2), AnswerFields());
+		}
+
+		private void btnClose_Click(object sender, EventArgs e)
+		{
+			ShowResult("CerrarComprobante", CerrarComprobante());
+		}
+
+		private void btnCancel_Click(object sender, EventArgs e)
+		{
+			ShowResult("Cancelar", Cancelar());
+		}
+
+		private void btnDocNumberInProgress_Click(object sender, EventArgs e)
+		{
+			Query(ConsultarNumeroComprobanteActual);
+		}
+
+		private void btnSubtotalGross_Click(object sender, EventArgs e)
+		{
+			Query(ConsultarSubTotalBrutoComprobanteActual);
+		}
+
+		private void btnSubtotalNet_Click(object sender, EventArgs e)
+		{
+			Query(ConsultarSubTotalNetoComprobanteActual);
+		}
+
+		private void btnQueryOfDocInProgress_Click(object sender, EventArgs e)
+		{
+			Query(VoucherInProgressQueries[_cmbQueryOfDocInProgress.SelectedIndex]);
+		}
+
+		private void btnGetLastVoucherNumber_Click(object sender, EventArgs e)
+		{
+			LastNumber(_cmbOpenVoucher);
 		}
 	}
 }
