@@ -2,24 +2,25 @@
    both programs import and which these machines don't have. It keeps the printer's state
    in memory and computes every answer from that state and the arguments.
    Built by Directory.Build.targets into each program's output folder as libEpsonFiscalInterface.so. */
+#include <stdarg.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 #include <time.h>
 
 enum { OK, E_CONEXION, E_PUERTO, E_VELOCIDAD, E_SIN_DOC, E_DOC_ABIERTO, E_TIPO_DOC, E_ASOCIADO, E_ITEM, E_PARAM,
-	E_RANGO, E_FECHA, E_COMANDO, E_FORMATO, E_ARCHIVO, E_MEMORIA, E_DESCONOCIDO };
+	E_RANGO, E_FECHA, E_COMANDO, E_FORMATO, E_ARCHIVO, E_MEMORIA, E_PENDIENTE, E_DESCONOCIDO };
 static const char *descripcion[] = { "No error", "Printer not connected", "Invalid port", "Invalid speed",
 	"No document open", "A document is already open", "Not allowed in the document type open",
 	"A credit or debit note needs an associated voucher", "No such item to void", "Invalid parameter",
 	"Range outside the Z closures", "Invalid date", "Unknown command", "Malformed command",
-	"Cannot write the file", "Fiscal memory full", "Unknown error code" };
+	"Cannot write the file", "Fiscal memory full", "No closures pending download", "Unknown error code" };
 
 typedef struct { int docs; double total; char fecha[11]; } Cierre;
 
 static char puerto[64], identificacion[10][256], item[100][256], campo[32][256];
 static int velocidad, conectado, punto_de_venta = 1, doc_tipo, asociado, items, ultimo[64];
-static int jornada_abierta, docs_dia, cierres_x, zetas, ultimo_rc, campos, pendientes;
+static int jornada_abierta, docs_dia, cierres_x, zetas, confirmado, ultimo_rc, campos, pendientes;
 static double bruto, neto, pagado, total_dia;
 static Cierre cierre[1000];
 static FILE *log_archivo;
@@ -55,9 +56,12 @@ static int numero(const char *texto, double *valor) { char *resto; *valor = strt
 static int entero(const char *texto, long *valor) { char *resto; *valor = strtol(texto, &resto, 10); return *texto >= '0' && *texto <= '9' && !*resto; }
 static double tasa(int id) { return id == 0 || id == 1 ? 0 : id == 4 ? 10.5 : id == 5 ? 21 : -1; }
 
-static void responder_numero(const char *formato, double valor)
+static void responder(const char *formato, ...)
 {
-	if (pendientes < 32) snprintf(campo[pendientes++], 256, formato, valor);
+	va_list valores;
+	va_start(valores, formato);
+	if (pendientes < 32) vsnprintf(campo[pendientes++], 256, formato, valores);
+	va_end(valores);
 }
 
 /* Adds an amount to the document: the gross subtotal takes it whole, the net one without its IVA. */
@@ -115,6 +119,7 @@ static int descargar(int primero, int ultimo_z, const char *directorio)
 	for (i = primero; i <= ultimo_z; i++)
 		fprintf(archivo, "Z %04d | %s | documents %d | total %.2f\n", i, cierre[i - 1].fecha, cierre[i - 1].docs, cierre[i - 1].total);
 	fclose(archivo);
+	responder("%s", nombre);
 	return OK;
 }
 
@@ -289,16 +294,16 @@ int CargarPago(int id_modificador, int codigo_forma_pago, int cuotas, const char
 	REQUIERE(FISCAL);
 	EXIGIR(numero(monto, &importe) && (id_modificador == 200 || id_modificador == 201) && ((codigo_forma_pago >= 1 && codigo_forma_pago <= 24) || codigo_forma_pago == 99), E_PARAM);
 	pagado += id_modificador == 200 ? importe : -importe;
-	responder_numero("%.2f", pagado);
-	responder_numero("%.2f", bruto - pagado);
+	responder("%.2f", pagado);
+	responder("%.2f", bruto - pagado);
 	FIN(OK);
 }
 
 int ImprimirSubtotal(void)
 {
 	REQUIERE(FISCAL);
-	responder_numero("%.2f", bruto);
-	responder_numero("%.2f", neto);
+	responder("%.2f", bruto);
+	responder("%.2f", neto);
 	FIN(OK);
 }
 
@@ -331,7 +336,9 @@ int ObtenerRespuestaExtendida(int numero_campo, char *buffer, int largo, int *la
 int ImprimirCierreX(void)
 {
 	REQUIERE(NINGUNO);
-	cierres_x++;
+	responder("%04d", ++cierres_x);
+	responder("%d", docs_dia);
+	responder("%.2f", total_dia);
 	FIN(OK);
 }
 
@@ -342,6 +349,9 @@ int ImprimirCierreZ(void)
 	cierre[zetas].docs = docs_dia;
 	cierre[zetas].total = total_dia;
 	hoy(cierre[zetas++].fecha);
+	responder("%04d", zetas);
+	responder("%d", docs_dia);
+	responder("%.2f", total_dia);
 	jornada_abierta = docs_dia = 0;
 	total_dia = 0;
 	FIN(OK);
@@ -349,10 +359,15 @@ int ImprimirCierreZ(void)
 
 int ImprimirAuditoria(int id_modificador, const char *desde, const char *hasta)
 {
-	int primero, ultimo_z, rc;
-	REQUIERE(CUALQUIERA);
+	int primero, ultimo_z, rc, docs = 0; double total = 0;
+	REQUIERE(NINGUNO);
 	EXIGIR(id_modificador == 500 || id_modificador == 501, E_PARAM);
-	rc = rango(desde, hasta, &primero, &ultimo_z);
+	if (!(rc = rango(desde, hasta, &primero, &ultimo_z)))
+	{
+		for (; primero <= ultimo_z; primero++) { docs += cierre[primero - 1].docs; total += cierre[primero - 1].total; }
+		responder("%d", docs);
+		responder("%.2f", total);
+	}
 	FIN(rc);
 }
 
@@ -362,6 +377,36 @@ int Descargar(const char *desde, const char *hasta, const char *path)
 	REQUIERE(CUALQUIERA);
 	rc = rango(desde, hasta, &primero, &ultimo_z);
 	FIN(rc ? rc : descargar(primero, ultimo_z, path));
+}
+
+int ConsultarFechaPrimerJornadaPendiente(char *respuesta, int largo)
+{
+	REQUIERE(CUALQUIERA);
+	EXIGIR(confirmado < zetas, E_PENDIENTE);
+	copiar(respuesta, largo, cierre[confirmado].fecha);
+	FIN(OK);
+}
+
+int DescargarPeriodoPendiente(const char *path)
+{
+	REQUIERE(CUALQUIERA);
+	EXIGIR(confirmado < zetas, E_PENDIENTE);
+	FIN(descargar(confirmado + 1, zetas, path));
+}
+
+/* Marks the closures up to hasta (a Z number or a date) as downloaded. */
+int ConfimarDescarga(const char *hasta)
+{
+	int primero, ultimo_z, rc;
+	REQUIERE(CUALQUIERA);
+	if (!(rc = rango(hasta, hasta, &primero, &ultimo_z))) confirmado = ultimo_z;
+	FIN(rc);
+}
+
+int ImprimirTextoLibre(const char *desc)
+{
+	REQUIERE(NO_FISCAL);
+	FIN(desc[0] ? OK : E_PARAM);
 }
 
 /* A raw command is CCCC|EEEE|field|... (hex command code, hex extension). */

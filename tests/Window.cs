@@ -35,11 +35,10 @@ sealed class Window : IDisposable
 		return log.Text.Substring(before);
 	}
 
-	// What the call returned: the last field of the line that the click appended.
-	public string Data(string button)
+	// What the call returned: a field of the line that the click appended.
+	public string Data(string button, int field = 0)
 	{
-		string line = Click(button).TrimEnd('\n');
-		return line.Substring(line.LastIndexOf(" | ") + 3);
+		return Click(button).Split('|')[3 + field].Trim();
 	}
 
 	public string Status => Get<StatusStrip>("StatusStrip1").Items[1].Text;

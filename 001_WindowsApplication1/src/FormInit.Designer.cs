@@ -510,8 +510,8 @@ namespace WindowsApplication1
 			_GroupBox3.Controls.Add(_ShapeContainer1);
 
 			_GroupBox2 = Group("Closures", 8, 303, 3, 1);
-			_btnX = Place(_GroupBox2, "X closure", 0, 0, null);
-			_btnZ = Place(_GroupBox2, "Z closure", 1, 0, null);
+			_btnX = Place(_GroupBox2, "X closure", 0, 0, btnX_Click);
+			_btnZ = Place(_GroupBox2, "Z closure", 1, 0, btnZ_Click);
 
 			_GroupBox6 = Group("Paper", 8, 358, 3, 1);
 			_btnFeedPaper = Place(_GroupBox6, "Feed paper", 0, 0, null);
@@ -565,17 +565,17 @@ namespace WindowsApplication1
 			_GroupBox10 = Group("Non-fiscal document (DNFH)", 358, 194, 5, 3);
 			_Label7 = Place(new Label(), _GroupBox10, "Type", 0, 0);
 			_cmbOpenVoucherDNFH = Place(_GroupBox10, 1, 0, 2, ComboBoxStyle.DropDownList, "DNFH_GENERIC", "DNFH_INTERNAL_USE", "DNFH_VALORIZADO_REMITO_R", "DNFH_VALORIZADO_REMITO_X", "DNFH_VALORIZADO_RECIBO_X", "DNFH_VALORIZADO_PRESUPUESTO_X", "DNFH_VALORIZADO_DONACION");
-			_btnPrefernces_DNFH = Place(_GroupBox10, "Customer data", 3, 0, null);
-			_btnOpen_DNFH = Place(_GroupBox10, "Open", 4, 0, null);
+			_btnPrefernces_DNFH = Place(_GroupBox10, "Customer data", 3, 0, LoadSampleCustomer);
+			_btnOpen_DNFH = Place(_GroupBox10, "Open", 4, 0, btnOpen_DNFH_Click);
 			_Label10 = Place(new Label(), _GroupBox10, "Text", 0, 1);
-			_btnFreeLine_DNFH = Place(_GroupBox10, "Free line", 1, 1, null);
-			_btn_MultiFreeLine_DNFH = Place(_GroupBox10, "Several lines", 2, 1, null);
-			_btnClose_DNFH = Place(_GroupBox10, "Close", 3, 1, null);
-			_btnCancel_DNFH = Place(_GroupBox10, "Cancel", 4, 1, null);
+			_btnFreeLine_DNFH = Place(_GroupBox10, "Free line", 1, 1, btnFreeLine_DNFH_Click);
+			_btn_MultiFreeLine_DNFH = Place(_GroupBox10, "Several lines", 2, 1, btn_MultiFreeLine_DNFH_Click);
+			_btnClose_DNFH = Place(_GroupBox10, "Close", 3, 1, btnClose_Click);
+			_btnCancel_DNFH = Place(_GroupBox10, "Cancel", 4, 1, btnCancel_Click);
 			_Label11 = Place(new Label(), _GroupBox10, "In progress", 0, 2);
 			_cmbQueryOfDocInProgress_DNFH = Place(_GroupBox10, 1, 2, 2, ComboBoxStyle.DropDownList, "Number", "Type", "Gross subtotal", "Net subtotal");
-			_btnQueryOfDocInProgress_DNFH = Place(_GroupBox10, "Query", 3, 2, null);
-			_btnGetLastVoucherNumber_DNFH = Place(_GroupBox10, "Last number", 4, 2, null);
+			_btnQueryOfDocInProgress_DNFH = Place(_GroupBox10, "Query", 3, 2, btnQueryOfDocInProgress_DNFH_Click);
+			_btnGetLastVoucherNumber_DNFH = Place(_GroupBox10, "Last number", 4, 2, btnGetLastVoucherNumber_DNFH_Click);
 
 			_GroupBox5 = Group("Audit and downloads", 358, 303, 5, 3);
 			_rdbtnByClosureZ = Place(new RadioButton(), _GroupBox5, "By Z closure", 0, 0);
@@ -589,11 +589,11 @@ namespace WindowsApplication1
 			_txtFrom_date = Place(new TextBox(), _GroupBox5, DateTime.Today.ToString("yyyy-MM-dd"), 2, 1);
 			_Label14 = Place(new Label(), _GroupBox5, "To", 3, 1);
 			_txtTo_date = Place(new TextBox(), _GroupBox5, DateTime.Today.ToString("yyyy-MM-dd"), 4, 1);
-			_btnAudit = Place(_GroupBox5, "Print audit", 0, 2, null);
-			_btnDownload = Place(_GroupBox5, "Download", 1, 2, null);
-			_btnDownloadGetInfo = Place(_GroupBox5, "First pending day", 2, 2, null);
-			_btnDownloadPeriodPending = Place(_GroupBox5, "Pending period", 3, 2, null);
-			_btnDownloadPeriodDelete = Place(_GroupBox5, "Confirm download", 4, 2, null);
+			_btnAudit = Place(_GroupBox5, "Print audit", 0, 2, btnAudit_Click);
+			_btnDownload = Place(_GroupBox5, "Download", 1, 2, btnDownload_Click);
+			_btnDownloadGetInfo = Place(_GroupBox5, "First pending day", 2, 2, btnDownloadGetInfo_Click);
+			_btnDownloadPeriodPending = Place(_GroupBox5, "Pending period", 3, 2, btnDownloadPeriodPending_Click);
+			_btnDownloadPeriodDelete = Place(_GroupBox5, "Confirm download", 4, 2, btnDownloadPeriodDelete_Click);
 
 			_GroupBox7 = Group("Status", 932, 4, 3, 4);
 			_btnOperatingMode = Place(_GroupBox7, "Operating mode", 0, 0, null);

@@ -81,7 +81,7 @@ namespace WindowsApplication1
 			ShowResult("ConsultarNumeroComprobanteUltimo", ConsultarNumeroComprobanteUltimo(ref tipo, respuesta, MAX_ANSWER), respuesta.ToString());
 		}
 
-		private void LoadSampleCustomer()
+		private void LoadSampleCustomer(object sender, EventArgs e)
 		{
 			string nombre1 = "Sample customer", nombre2 = "", domicilio1 = "Sample street 123", domicilio2 = "", domicilio3 = "", documento = "20123456786";
 			ShowResult("CargarDatosCliente", CargarDatosCliente(ref nombre1, ref nombre2, ref domicilio1, ref domicilio2, ref domicilio3, ID_TIPO_DOCUMENTO_CUIT, ref documento, ID_RESPONSABILIDAD_IVA_RESPONSABLE_INSCRIPTO));
@@ -97,6 +97,18 @@ namespace WindowsApplication1
 		{
 			string codigo_interno = "";
 			ShowResult("CargarAjuste", CargarAjuste(modificador, ref descripcion, ref monto, tasa, ref codigo_interno));
+		}
+
+		private void FreeLine(string descripcion)
+		{
+			ShowResult("ImprimirTextoLibre", ImprimirTextoLibre(ref descripcion));
+		}
+
+		// The range that the radio button picks: Z numbers or dates.
+		private void Range(out string desde, out string hasta)
+		{
+			desde = _rdbtnByClosureZ.Checked ? _txtFrom.Text : _txtFrom_date.Text;
+			hasta = _rdbtnByClosureZ.Checked ? _txtTo.Text : _txtTo_date.Text;
 		}
 
 		private void btnConnect_Click(object sender, EventArgs e)
@@ -136,7 +148,7 @@ namespace WindowsApplication1
 		private void btnPrefernces_Click(object sender, EventArgs e)
 		{
 			string comprobante_asociado = "Tique factura 00001-00000012";
-			LoadSampleCustomer();
+			LoadSampleCustomer(sender, e);
 			ShowResult("CargarComprobanteAsociado", CargarComprobanteAsociado(ref comprobante_asociado));
 		}
 
@@ -231,6 +243,74 @@ namespace WindowsApplication1
 		private void btnGetLastVoucherNumber_Click(object sender, EventArgs e)
 		{
 			LastNumber(_cmbOpenVoucher);
+		}
+
+		private void btnOpen_DNFH_Click(object sender, EventArgs e)
+		{
+			OpenVoucher(_cmbOpenVoucherDNFH);
+		}
+
+		private void btnFreeLine_DNFH_Click(object sender, EventArgs e)
+		{
+			FreeLine("Sample free text");
+		}
+
+		private void btn_MultiFreeLine_DNFH_Click(object sender, EventArgs e)
+		{
+			for (int linea = 1; linea <= 3; linea++)
+				FreeLine("Free text line " + linea);
+		}
+
+		private void btnQueryOfDocInProgress_DNFH_Click(object sender, EventArgs e)
+		{
+			Query(VoucherInProgressQueries[_cmbQueryOfDocInProgress_DNFH.SelectedIndex]);
+		}
+
+		private void btnGetLastVoucherNumber_DNFH_Click(object sender, EventArgs e)
+		{
+			LastNumber(_cmbOpenVoucherDNFH);
+		}
+
+		private void btnX_Click(object sender, EventArgs e)
+		{
+			ShowResult("ImprimirCierreX", ImprimirCierreX(), AnswerFields());
+		}
+
+		private void btnZ_Click(object sender, EventArgs e)
+		{
+			ShowResult("ImprimirCierreZ", ImprimirCierreZ(), AnswerFields());
+		}
+
+		private void btnAudit_Click(object sender, EventArgs e)
+		{
+			string desde, hasta;
+			Range(out desde, out hasta);
+			ShowResult("ImprimirAuditoria", ImprimirAuditoria(ID_MODIFICADOR_AUDITORIA_DETALLADA, ref desde, ref hasta), AnswerFields());
+		}
+
+		private void btnDownload_Click(object sender, EventArgs e)
+		{
+			string desde, hasta, directorio = Environment.CurrentDirectory;
+			Range(out desde, out hasta);
+			ShowResult("Descargar", Descargar(ref desde, ref hasta, ref directorio), AnswerFields());
+		}
+
+		private void btnDownloadGetInfo_Click(object sender, EventArgs e)
+		{
+			Query(ConsultarFechaPrimerJornadaPendiente);
+		}
+
+		private void btnDownloadPeriodPending_Click(object sender, EventArgs e)
+		{
+			string directorio = Environment.CurrentDirectory;
+			ShowResult("DescargarPeriodoPendiente", DescargarPeriodoPendiente(ref directorio), AnswerFields());
+		}
+
+		private void btnDownloadPeriodDelete_Click(object sender, EventArgs e)
+		{
+			string desde, hasta;
+			Range(out desde, out hasta);
+			ShowResult("ConfimarDescarga", ConfimarDescarga(ref hasta));
 		}
 	}
 }
