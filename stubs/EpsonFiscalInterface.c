@@ -9,16 +9,16 @@
 #include <time.h>
 
 enum { OK, E_CONEXION, E_PUERTO, E_VELOCIDAD, E_SIN_DOC, E_DOC_ABIERTO, E_TIPO_DOC, E_ASOCIADO, E_ITEM, E_PARAM,
-	E_RANGO, E_FECHA, E_COMANDO, E_FORMATO, E_ARCHIVO, E_MEMORIA, E_PENDIENTE, E_DESCONOCIDO };
+	E_RANGO, E_FECHA, E_COMANDO, E_FORMATO, E_ARCHIVO, E_MEMORIA, E_PENDIENTE, E_LINEA, E_DESCONOCIDO };
 static const char *descripcion[] = { "No error", "Printer not connected", "Invalid port", "Invalid speed",
 	"No document open", "A document is already open", "Not allowed in the document type open",
 	"A credit or debit note needs an associated voucher", "No such item to void", "Invalid parameter",
 	"Range outside the Z closures", "Invalid date", "Unknown command", "Malformed command",
-	"Cannot write the file", "Fiscal memory full", "No closures pending download", "Unknown error code" };
+	"Cannot write the file", "Fiscal memory full", "No closures pending download", "Line number out of range", "Unknown error code" };
 
 typedef struct { int docs; double total; char fecha[11]; } Cierre;
 
-static char puerto[64], identificacion[10][256], item[100][256], campo[32][256];
+static char puerto[64], encabezado[11][128], cola[11][128], identificacion[10][256], item[100][256], campo[32][256];
 static int velocidad, conectado, punto_de_venta = 1, doc_tipo, asociado, items, ultimo[64];
 static int jornada_abierta, docs_dia, cierres_x, zetas, confirmado, ultimo_rc, campos, pendientes;
 static double bruto, neto, pagado, total_dia;
@@ -408,6 +408,66 @@ int ImprimirTextoLibre(const char *desc)
 	REQUIERE(NO_FISCAL);
 	FIN(desc[0] ? OK : E_PARAM);
 }
+
+/* Sets (texto) or reads (respuesta) header or trailer line n. */
+static int linea(char lineas[][128], int n, const char *texto, char *respuesta, int largo)
+{
+	int rc = requiere(CUALQUIERA);
+	if (rc) return rc;
+	if (n < 1 || n > 10) return E_LINEA;
+	if (texto) copiar(lineas[n], 128, texto);
+	else copiar(respuesta, largo, lineas[n]);
+	return OK;
+}
+
+int EstablecerEncabezado(int n, const char *desc) { FIN(linea(encabezado, n, desc, NULL, 0)); }
+int ConsultarEncabezado(int n, char *respuesta, int largo) { FIN(linea(encabezado, n, NULL, respuesta, largo)); }
+int EstablecerCola(int n, const char *desc) { FIN(linea(cola, n, desc, NULL, 0)); }
+int ConsultarCola(int n, char *respuesta, int largo) { FIN(linea(cola, n, NULL, respuesta, largo)); }
+
+/* The printer's clock is this machine's plus the offset that the last set left. */
+int EstablecerFechaHora(const char *fecha_hora)
+{
+	struct tm t = { 0 }; char resto;
+	REQUIERE(NINGUNO);
+	EXIGIR(sscanf(fecha_hora, "%4d-%2d-%2d %2d:%2d:%2d%c", &t.tm_year, &t.tm_mon, &t.tm_mday, &t.tm_hour, &t.tm_min, &t.tm_sec, &resto) == 6
+		&& t.tm_mon >= 1 && t.tm_mon <= 12 && t.tm_mday >= 1 && t.tm_mday <= 31 && t.tm_hour >= 0 && t.tm_hour < 24
+		&& t.tm_min >= 0 && t.tm_min < 60 && t.tm_sec >= 0 && t.tm_sec < 60, E_FECHA);
+	t.tm_year -= 1900; t.tm_mon--; t.tm_isdst = -1;
+	desfase = mktime(&t) - time(NULL);
+	FIN(OK);
+}
+
+int ConsultarFechaHora(char *respuesta, int largo)
+{
+	time_t t = time(NULL) + desfase;
+	REQUIERE(CUALQUIERA);
+	strftime(respuesta, largo, "%Y-%m-%d %H:%M:%S", localtime(&t));
+	FIN(OK);
+}
+
+int ConsultarEstado(int id_consulta, int *respuesta)
+{
+	if (id_consulta != 9003) REQUIERE(CUALQUIERA);
+	switch (id_consulta)
+	{
+	case 1003: *respuesta = doc_tipo; break; /* DOC_EN_PROGRESO */
+	case 1007: *respuesta = jornada_abierta; break; /* JORNADA_FISCAL */
+	case 1011: *respuesta = zetas >= 1000; break; /* ESTADO_MEM_FISCAL: full */
+	case 1015: *respuesta = fiscal(doc_tipo) ? 1 : no_fiscal(doc_tipo) ? 2 : 0; break; /* MODO_FUNCIONAMIENTO_EQUIPO */
+	case 7014: *respuesta = ultimo_rc != OK; break; /* IMPRESORA_CON_ERROR */
+	case 7015: case 9003: *respuesta = conectado; break; /* IMPRESORA_EN_LINEA, ESTADO_CONEXION */
+	/* no sensors, memories or certificates here: all in their normal state */
+	case 1006: case 1009: case 1012: case 1013: case 7001: case 7003: case 7004: case 7005: case 7006: case 7008: case 7010: case 7012: case 7013:
+		*respuesta = 0; break;
+	default: FIN(E_PARAM);
+	}
+	FIN(OK);
+}
+
+/* Status words: printer 1 offline, 2 last call failed; fiscal 1 fiscal document, 2 non-fiscal document, 4 fiscal day open, 8 last call failed. */
+int ObtenerEstadoImpresora(void) { return (!conectado) | (ultimo_rc != OK) << 1; }
+int ObtenerEstadoFiscal(void) { return fiscal(doc_tipo) | no_fiscal(doc_tipo) << 1 | jornada_abierta << 2 | (ultimo_rc != OK) << 3; }
 
 /* A raw command is CCCC|EEEE|field|... (hex command code, hex extension). */
 int EnviarComando(const char *comando)

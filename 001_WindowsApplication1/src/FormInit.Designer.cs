@@ -495,15 +495,15 @@ namespace WindowsApplication1
 			_btnDllVersion = Place(_GroupBox3, "DLL version", 0, 0, btnDllVersion_Click);
 			_btnGetFPVersion = Place(_GroupBox3, "Printer version", 1, 0, btnGetFPVersion_Click);
 			_btnGetFiscalizationData = Place(_GroupBox3, "Point of sale", 2, 0, btnGetFiscalizationData_Click);
-			_btnGetDateTime = Place(_GroupBox3, "Date and time", 0, 1, null);
+			_btnGetDateTime = Place(_GroupBox3, "Date and time", 0, 1, btnDateTimeGet_Click);
 			_Label15 = Place(new Label(), _GroupBox3, "Line", 0, 2);
-			_cmbHeaderTrailerNumber = Place(_GroupBox3, 1, 2, 1, ComboBoxStyle.DropDownList, "1", "2", "3", "4", "5", "6", "7", "8", "9", "10");
+			_cmbHeaderTrailerNumber = Place(_GroupBox3, 1, 2, 1, ComboBoxStyle.DropDown, "1", "2", "3", "4", "5", "6", "7", "8", "9", "10");
 			_Label16 = Place(new Label(), _GroupBox3, "Text", 0, 3);
 			_txtHeaderTrailerDescription = Place(new TextBox(), _GroupBox3, "", 1, 3, 2);
-			_btnSetHeader = Place(_GroupBox3, "Set header", 0, 4, null);
-			_btnGetHeader = Place(_GroupBox3, "Get header", 1, 4, null);
-			_btnSetTrailer = Place(_GroupBox3, "Set trailer", 0, 5, null);
-			_btnGetTrailer = Place(_GroupBox3, "Get trailer", 1, 5, null);
+			_btnSetHeader = Place(_GroupBox3, "Set header", 0, 4, btnSetHeader_Click);
+			_btnGetHeader = Place(_GroupBox3, "Get header", 1, 4, btnGetHeader_Click);
+			_btnSetTrailer = Place(_GroupBox3, "Set trailer", 0, 5, btnSetTrailer_Click);
+			_btnGetTrailer = Place(_GroupBox3, "Get trailer", 1, 5, btnGetTrailer_Click);
 			_ShapeContainer1 = new Microsoft.VisualBasic.PowerPacks.ShapeContainer();
 			_RectangleShape1 = new Microsoft.VisualBasic.PowerPacks.RectangleShape(2, 50, 332, 110);
 			_ShapeContainer1.Shapes.Add(_RectangleShape1);
@@ -518,12 +518,12 @@ namespace WindowsApplication1
 			_btnCutPaper = Place(_GroupBox6, "Cut paper", 1, 0, null);
 
 			_GroupBox11 = Group("Date and time", 8, 413, 3, 3);
-			_btnDateTimeGet = Place(_GroupBox11, "Get", 0, 0, null);
+			_btnDateTimeGet = Place(_GroupBox11, "Get", 0, 0, btnDateTimeGet_Click);
 			_Label17 = Place(new Label(), _GroupBox11, "New", 0, 1);
-			_LblDateTimeNew = Place(new TextBox(), _GroupBox11, "", 1, 1, 2);
-			_btnDateTimeNewSet = Place(_GroupBox11, "Set", 0, 2, null);
-			_btnDateTimeSync = Place(_GroupBox11, "Sync with this PC", 1, 2, null);
-			_ToolTip1.SetToolTip(_LblDateTimeNew, "yyyy-MM-dd HH:mm:ss");
+			_LblDateTimeNew = Place(new TextBox(), _GroupBox11, DateTime.Now.ToString(DATE_TIME_FORMAT), 1, 1, 2);
+			_btnDateTimeNewSet = Place(_GroupBox11, "Set", 0, 2, btnDateTimeNewSet_Click);
+			_btnDateTimeSync = Place(_GroupBox11, "Sync with this PC", 1, 2, btnDateTimeSync_Click);
+			_ToolTip1.SetToolTip(_LblDateTimeNew, DATE_TIME_FORMAT);
 
 			_GroupBox12 = Group("Library log", 8, 522, 3, 2);
 			_chckEnable = Place(new CheckBox(), _GroupBox12, "Enable", 0, 0);
@@ -596,16 +596,16 @@ namespace WindowsApplication1
 			_btnDownloadPeriodDelete = Place(_GroupBox5, "Confirm download", 4, 2, btnDownloadPeriodDelete_Click);
 
 			_GroupBox7 = Group("Status", 932, 4, 3, 4);
-			_btnOperatingMode = Place(_GroupBox7, "Operating mode", 0, 0, null);
-			_btnFiscalDay = Place(_GroupBox7, "Fiscal day", 1, 0, null);
-			_btnDocInProgress = Place(_GroupBox7, "Document open", 2, 0, null);
+			_btnOperatingMode = Place(_GroupBox7, "Operating mode", 0, 0, btnOperatingMode_Click);
+			_btnFiscalDay = Place(_GroupBox7, "Fiscal day", 1, 0, btnFiscalDay_Click);
+			_btnDocInProgress = Place(_GroupBox7, "Document open", 2, 0, btnDocInProgress_Click);
 			_Label12 = Place(new Label(), _GroupBox7, "Status", 0, 1);
 			_cmbGetTypeStatus = Place(_GroupBox7, 1, 1, 1, ComboBoxStyle.DropDownList, "DOC_EN_PROGRESO", "SUBESTADOS", "JORNADA_FISCAL", "ESTADO_MEM_TRANSACCIONES", "ESTADO_MEM_FISCAL", "MODO_TECNICO", "ESTADO_CERTIFICADOS_DIGITALES", "MODO_FUNCIONAMIENTO_EQUIPO", "ESTADO_ESTACION_RECIBOS", "ESTADO_ESTACION_JOURNAL", "ESTADO_ESTACION_SLIP_SENSOR_VALIDACION", "ESTADO_ESTACION_SLIP_SENSOR_TOF", "ESTADO_ESTACION_SLIP_SENSOR_BOF", "ESTADO_ESTACION_SLIP_VALIDACION_SENSOR_ESPERA", "ESTADO_ESTACION_SELECCIONADA", "ESTADO_CAJON_DINERO", "ESTADO_TAPA", "IMPRESORA_CON_ERROR", "IMPRESORA_EN_LINEA", "ESTADO_CONEXION");
-			_btnGetTypeStatus = Place(_GroupBox7, "Get status", 2, 1, null);
-			_btnPrinterStatus = Place(_GroupBox7, "Printer status", 0, 2, null);
-			_btnFiscalStatus = Place(_GroupBox7, "Fiscal status", 1, 2, null);
-			_btnLastError = Place(_GroupBox7, "Last error", 2, 2, null);
-			_btnErrorDescription = Place(_GroupBox7, "Error description", 0, 3, null);
+			_btnGetTypeStatus = Place(_GroupBox7, "Get status", 2, 1, btnGetTypeStatus_Click);
+			_btnPrinterStatus = Place(_GroupBox7, "Printer status", 0, 2, btnPrinterStatus_Click);
+			_btnFiscalStatus = Place(_GroupBox7, "Fiscal status", 1, 2, btnFiscalStatus_Click);
+			_btnLastError = Place(_GroupBox7, "Last error", 2, 2, btnLastError_Click);
+			_btnErrorDescription = Place(_GroupBox7, "Error description", 0, 3, btnErrorDescription_Click);
 
 			_GroupBox9 = Group("Generic command", 932, 140, 3, 3);
 			_btnGenericCommand_X = Place(_GroupBox9, "X report", 0, 0, null);
@@ -614,8 +614,8 @@ namespace WindowsApplication1
 			_Button2 = Place(_GroupBox9, "Answer fields", 0, 1, null);
 			_btnGenericCommand_get_qty_output_fields = Place(_GroupBox9, "Field count", 1, 1, null);
 			_btnGenericCommand_get_return_code = Place(_GroupBox9, "Return code", 2, 1, null);
-			_btnGenericCommand_get_printer_status = Place(_GroupBox9, "Printer status", 0, 2, null);
-			_btnGenericCommand_get_fiscal_status = Place(_GroupBox9, "Fiscal status", 1, 2, null);
+			_btnGenericCommand_get_printer_status = Place(_GroupBox9, "Printer status", 0, 2, btnPrinterStatus_Click);
+			_btnGenericCommand_get_fiscal_status = Place(_GroupBox9, "Fiscal status", 1, 2, btnFiscalStatus_Click);
 
 			_GroupBox8 = Group("Logo", 932, 249, 3, 1);
 			_btnLoadLogoBrowser = Place(_GroupBox8, "Pick file...", 0, 0, null);

@@ -8,6 +8,7 @@ namespace WindowsApplication1
 {
 	public partial class FormInit
 	{
+		private const string DATE_TIME_FORMAT = "yyyy-MM-dd HH:mm:ss";
 		private delegate int VersionQuery(StringBuilder respuesta, int respuesta_largo_maximo, ref int mayor, ref int menor);
 
 		private static readonly Func<StringBuilder, int, int>[] VoucherInProgressQueries = { ConsultarNumeroComprobanteActual, ConsultarTipoComprobanteActual, ConsultarSubTotalBrutoComprobanteActual, ConsultarSubTotalNetoComprobanteActual };
@@ -35,10 +36,16 @@ namespace WindowsApplication1
 			return codigo;
 		}
 
-		private int Query(Func<StringBuilder, int, int> consulta)
+		private int Query(Func<StringBuilder, int, int> consulta, string llamada = null)
 		{
 			StringBuilder respuesta = new StringBuilder(MAX_ANSWER);
-			return ShowResult(consulta.Method.Name, consulta(respuesta, MAX_ANSWER), respuesta.ToString());
+			return ShowResult(llamada ?? consulta.Method.Name, consulta(respuesta, MAX_ANSWER), respuesta.ToString());
+		}
+
+		// For the calls that answer a value instead of a return code.
+		private void ShowValue(string llamada, int valor)
+		{
+			ShowResult(llamada, ERROR_NINGUNO, "0x" + valor.ToString("X4"));
 		}
 
 		private void Version(VersionQuery consulta)
@@ -102,6 +109,17 @@ namespace WindowsApplication1
 		private void FreeLine(string descripcion)
 		{
 			ShowResult("ImprimirTextoLibre", ImprimirTextoLibre(ref descripcion));
+		}
+
+		private void Status(string id_consulta)
+		{
+			int respuesta = 0;
+			ShowResult("ConsultarEstado " + id_consulta, ConsultarEstado(Constant(id_consulta), ref respuesta), respuesta.ToString());
+		}
+
+		private void SetDateTime(string fecha_hora)
+		{
+			ShowResult("EstablecerFechaHora", EstablecerFechaHora(ref fecha_hora));
 		}
 
 		// The range that the radio button picks: Z numbers or dates.
@@ -311,6 +329,83 @@ namespace WindowsApplication1
 			string desde, hasta;
 			Range(out desde, out hasta);
 			ShowResult("ConfimarDescarga", ConfimarDescarga(ref hasta));
+		}
+
+		private void btnSetHeader_Click(object sender, EventArgs e)
+		{
+			string descripcion = _txtHeaderTrailerDescription.Text;
+			ShowResult("EstablecerEncabezado", EstablecerEncabezado(int.Parse(_cmbHeaderTrailerNumber.Text), ref descripcion));
+		}
+
+		private void btnGetHeader_Click(object sender, EventArgs e)
+		{
+			Query((respuesta, largo) => ConsultarEncabezado(int.Parse(_cmbHeaderTrailerNumber.Text), respuesta, largo), "ConsultarEncabezado");
+		}
+
+		private void btnSetTrailer_Click(object sender, EventArgs e)
+		{
+			string descripcion = _txtHeaderTrailerDescription.Text;
+			ShowResult("EstablecerCola", EstablecerCola(int.Parse(_cmbHeaderTrailerNumber.Text), ref descripcion));
+		}
+
+		private void btnGetTrailer_Click(object sender, EventArgs e)
+		{
+			Query((respuesta, largo) => ConsultarCola(int.Parse(_cmbHeaderTrailerNumber.Text), respuesta, largo), "ConsultarCola");
+		}
+
+		private void btnDateTimeGet_Click(object sender, EventArgs e)
+		{
+			Query(ConsultarFechaHora);
+		}
+
+		private void btnDateTimeNewSet_Click(object sender, EventArgs e)
+		{
+			SetDateTime(_LblDateTimeNew.Text);
+		}
+
+		private void btnDateTimeSync_Click(object sender, EventArgs e)
+		{
+			SetDateTime(DateTime.Now.ToString(DATE_TIME_FORMAT));
+		}
+
+		private void btnOperatingMode_Click(object sender, EventArgs e)
+		{
+			Status(nameof(MODO_FUNCIONAMIENTO_EQUIPO));
+		}
+
+		private void btnFiscalDay_Click(object sender, EventArgs e)
+		{
+			Status(nameof(JORNADA_FISCAL));
+		}
+
+		private void btnDocInProgress_Click(object sender, EventArgs e)
+		{
+			Status(nameof(DOC_EN_PROGRESO));
+		}
+
+		private void btnGetTypeStatus_Click(object sender, EventArgs e)
+		{
+			Status(_cmbGetTypeStatus.Text);
+		}
+
+		private void btnPrinterStatus_Click(object sender, EventArgs e)
+		{
+			ShowValue("ObtenerEstadoImpresora", ObtenerEstadoImpresora());
+		}
+
+		private void btnFiscalStatus_Click(object sender, EventArgs e)
+		{
+			ShowValue("ObtenerEstadoFiscal", ObtenerEstadoFiscal());
+		}
+
+		private void btnLastError_Click(object sender, EventArgs e)
+		{
+			ShowValue("ConsultarUltimoError", ConsultarUltimoError());
+		}
+
+		private void btnErrorDescription_Click(object sender, EventArgs e)
+		{
+			Query((respuesta, largo) => ConsultarDescripcionDeError(ConsultarUltimoError(), respuesta, largo), "ConsultarDescripcionDeError");
 		}
 	}
 }
