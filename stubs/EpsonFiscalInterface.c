@@ -9,22 +9,22 @@
 #include <time.h>
 
 enum { OK, E_CONEXION, E_PUERTO, E_VELOCIDAD, E_SIN_DOC, E_DOC_ABIERTO, E_TIPO_DOC, E_ASOCIADO, E_ITEM, E_PARAM,
-	E_RANGO, E_FECHA, E_COMANDO, E_FORMATO, E_ARCHIVO, E_MEMORIA, E_PENDIENTE, E_LINEA, E_DESCONOCIDO };
+	E_RANGO, E_FECHA, E_COMANDO, E_FORMATO, E_ARCHIVO, E_MEMORIA, E_PENDIENTE, E_LINEA, E_LOGO, E_SIN_LOGO, E_LOG, E_DESCONOCIDO };
 static const char *descripcion[] = { "No error", "Printer not connected", "Invalid port", "Invalid speed",
 	"No document open", "A document is already open", "Not allowed in the document type open",
 	"A credit or debit note needs an associated voucher", "No such item to void", "Invalid parameter",
 	"Range outside the Z closures", "Invalid date", "Unknown command", "Malformed command",
-	"Cannot write the file", "Fiscal memory full", "No closures pending download", "Line number out of range", "Unknown error code" };
+	"Cannot write the file", "Fiscal memory full", "No closures pending download", "Line number out of range", "Cannot read the logo file", "No logo loaded", "The log is not in that state", "Unknown error code" };
 
 typedef struct { int docs; double total; char fecha[11]; } Cierre;
 
 static char puerto[64], encabezado[11][128], cola[11][128], identificacion[10][256], item[100][256], campo[32][256];
 static int velocidad, conectado, punto_de_venta = 1, doc_tipo, asociado, items, ultimo[64];
-static int jornada_abierta, docs_dia, cierres_x, zetas, confirmado, ultimo_rc, campos, pendientes;
+static int log_pausado, lineas_avanzadas, cortes, jornada_abierta, docs_dia, cierres_x, zetas, confirmado, ultimo_rc, campos, pendientes;
 static double bruto, neto, pagado, total_dia;
 static Cierre cierre[1000];
 static FILE *log_archivo;
-static long desfase;
+static long desfase, logo_bytes;
 
 /* Ends a call: its code and the answer fields it gave become the last answer. */
 static int fin(const char *funcion, int rc)
@@ -32,7 +32,7 @@ static int fin(const char *funcion, int rc)
 	ultimo_rc = rc;
 	campos = pendientes;
 	pendientes = 0;
-	if (log_archivo) { fprintf(log_archivo, "%s -> 0x%04X\n", funcion, rc); fflush(log_archivo); }
+	if (log_archivo && !log_pausado) { fprintf(log_archivo, "%s -> 0x%04X\n", funcion, rc); fflush(log_archivo); }
 	return rc;
 }
 #define EXIGIR(condicion, error) if (!(condicion)) return fin(__func__, error)
@@ -157,6 +157,7 @@ int ComenzarLog(int bajo_nivel)
 {
 	if (!log_archivo) log_archivo = fopen("log.txt", "w");
 	EXIGIR(log_archivo, E_ARCHIVO);
+	log_pausado = 0;
 	fprintf(log_archivo, "log started%s\n", bajo_nivel ? " (with low level frames)" : "");
 	FIN(OK);
 }
@@ -169,7 +170,22 @@ int DetenerLog(void)
 	return rc;
 }
 
+int PausarLog(void)
+{
+	EXIGIR(log_archivo && !log_pausado, E_LOG);
+	log_pausado = 1;
+	FIN(OK);
+}
+
+int ReanudarLog(void)
+{
+	EXIGIR(log_pausado, E_LOG);
+	log_pausado = 0;
+	FIN(OK);
+}
+
 int ConsultarUltimoError(void) { return ultimo_rc; }
+int ObtenerCodigoRetorno(void) { return ultimo_rc; }
 
 int ConsultarDescripcionDeError(int nro_error, char *respuesta, int largo)
 {
@@ -333,12 +349,17 @@ int ObtenerRespuestaExtendida(int numero_campo, char *buffer, int largo, int *la
 	return OK;
 }
 
-int ImprimirCierreX(void)
+static void cierre_x(void)
 {
-	REQUIERE(NINGUNO);
 	responder("%04d", ++cierres_x);
 	responder("%d", docs_dia);
 	responder("%.2f", total_dia);
+}
+
+int ImprimirCierreX(void)
+{
+	REQUIERE(NINGUNO);
+	cierre_x();
 	FIN(OK);
 }
 
@@ -472,28 +493,73 @@ int ObtenerEstadoFiscal(void) { return fiscal(doc_tipo) | no_fiscal(doc_tipo) <<
 /* A raw command is CCCC|EEEE|field|... (hex command code, hex extension). */
 int EnviarComando(const char *comando)
 {
-	char copia[4096], *campo[64], *resto; int n = 0, i; unsigned codigo, extension;
+	char copia[4096], *parte[64], *resto; int n = 0, i; unsigned codigo, extension;
 	if (!comando[0]) return OK;
 	REQUIERE(CUALQUIERA);
 	copiar(copia, sizeof copia, comando);
-	for (resto = copia; resto && n < 64; n++) { campo[n] = resto; if ((resto = strchr(resto, '|'))) *resto++ = 0; }
-	EXIGIR(n >= 2 && strlen(campo[0]) == 4 && strlen(campo[1]) == 4 && sscanf(campo[0], "%4x", &codigo) == 1 && sscanf(campo[1], "%4x", &extension) == 1, E_FORMATO);
+	for (resto = copia; resto && n < 64; n++) { parte[n] = resto; if ((resto = strchr(resto, '|'))) *resto++ = 0; }
+	EXIGIR(n >= 2 && strlen(parte[0]) == 4 && strlen(parte[1]) == 4 && sscanf(parte[0], "%4x", &codigo) == 1 && sscanf(parte[1], "%4x", &extension) == 1, E_FORMATO);
 	switch (codigo)
 	{
+	case 0x0701: /* feed paper: lines */
+		EXIGIR(n == 3 && atoi(parte[2]) >= 1 && atoi(parte[2]) <= 99, E_PARAM);
+		responder("%d", lineas_avanzadas += atoi(parte[2]));
+		break;
+	case 0x0702: /* cut paper */
+		responder("%d", ++cortes);
+		break;
+	case 0x0802: /* X report, as ImprimirCierreX */
+		EXIGIR(!doc_tipo, E_DOC_ABIERTO);
+		cierre_x();
+		break;
+	case 0x0804: /* technical ticket: the printer's version and point of sale */
+		responder("2.1");
+		responder("%05d", punto_de_venta);
+		break;
 	case 0x0E02: /* one identification field */
 		EXIGIR(n == 3, E_FORMATO);
-		copiar(identificacion[0], 256, campo[2]);
+		copiar(identificacion[0], 256, parte[2]);
 		break;
 	case 0x0E06: /* numbered identification fields: number|text|... */
 		EXIGIR(n > 2 && n % 2 == 0, E_FORMATO);
 		for (i = 2; i < n; i += 2)
 		{
-			EXIGIR(atoi(campo[i]) >= 1 && atoi(campo[i]) <= 9, E_PARAM);
-			copiar(identificacion[atoi(campo[i])], 256, campo[i + 1]);
+			EXIGIR(atoi(parte[i]) >= 1 && atoi(parte[i]) <= 9, E_PARAM);
+			copiar(identificacion[atoi(parte[i])], 256, parte[i + 1]);
 		}
 		break;
 	default:
 		FIN(E_COMANDO);
 	}
+	FIN(OK);
+}
+
+/* The whole last answer: printer status, fiscal status, return code, then its fields. */
+int ObtenerRespuesta(char *buffer, int largo, int *largo_final)
+{
+	int i, usado = snprintf(buffer, largo, "%04X|%04X|%04X", ObtenerEstadoImpresora(), ObtenerEstadoFiscal(), ultimo_rc);
+	for (i = 0; i < campos && usado < largo; i++) usado += snprintf(buffer + usado, largo - usado, "|%s", campo[i]);
+	*largo_final = strlen(buffer);
+	return OK;
+}
+
+int CargarLogo(const char *path)
+{
+	FILE *archivo;
+	REQUIERE(NINGUNO);
+	EXIGIR((archivo = fopen(path, "rb")), E_LOGO);
+	fseek(archivo, 0, SEEK_END);
+	logo_bytes = ftell(archivo);
+	fclose(archivo);
+	EXIGIR(logo_bytes > 0, E_LOGO);
+	responder("%ld", logo_bytes);
+	FIN(OK);
+}
+
+int EliminarLogo(void)
+{
+	REQUIERE(NINGUNO);
+	EXIGIR(logo_bytes, E_SIN_LOGO);
+	logo_bytes = 0;
 	FIN(OK);
 }

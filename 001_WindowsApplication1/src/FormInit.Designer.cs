@@ -514,8 +514,8 @@ namespace WindowsApplication1
 			_btnZ = Place(_GroupBox2, "Z closure", 1, 0, btnZ_Click);
 
 			_GroupBox6 = Group("Paper", 8, 358, 3, 1);
-			_btnFeedPaper = Place(_GroupBox6, "Feed paper", 0, 0, null);
-			_btnCutPaper = Place(_GroupBox6, "Cut paper", 1, 0, null);
+			_btnFeedPaper = Place(_GroupBox6, "Feed paper", 0, 0, btnFeedPaper_Click);
+			_btnCutPaper = Place(_GroupBox6, "Cut paper", 1, 0, btnCutPaper_Click);
 
 			_GroupBox11 = Group("Date and time", 8, 413, 3, 3);
 			_btnDateTimeGet = Place(_GroupBox11, "Get", 0, 0, btnDateTimeGet_Click);
@@ -527,9 +527,10 @@ namespace WindowsApplication1
 
 			_GroupBox12 = Group("Library log", 8, 522, 3, 2);
 			_chckEnable = Place(new CheckBox(), _GroupBox12, "Enable", 0, 0);
-			_Button3 = Place(_GroupBox12, "Pause", 1, 0, null);
-			_Button4 = Place(_GroupBox12, "Resume", 2, 0, null);
-			_btnShowLog = Place(_GroupBox12, "Show log", 0, 1, null);
+			_chckEnable.CheckedChanged += chckEnable_CheckedChanged;
+			_Button3 = Place(_GroupBox12, "Pause", 1, 0, Button3_Click);
+			_Button4 = Place(_GroupBox12, "Resume", 2, 0, Button4_Click);
+			_btnShowLog = Place(_GroupBox12, "Show log", 0, 1, btnShowLog_Click);
 
 			_GroupBox4 = Group("Fiscal voucher", 358, 4, 5, 6);
 			_Label5 = Place(new Label(), _GroupBox4, "Type", 0, 0);
@@ -608,19 +609,19 @@ namespace WindowsApplication1
 			_btnErrorDescription = Place(_GroupBox7, "Error description", 0, 3, btnErrorDescription_Click);
 
 			_GroupBox9 = Group("Generic command", 932, 140, 3, 3);
-			_btnGenericCommand_X = Place(_GroupBox9, "X report", 0, 0, null);
-			_btnGenericCommand_TechnicalTticket = Place(_GroupBox9, "Technical ticket", 1, 0, null);
-			_Button1 = Place(_GroupBox9, "Answer", 2, 0, null);
-			_Button2 = Place(_GroupBox9, "Answer fields", 0, 1, null);
-			_btnGenericCommand_get_qty_output_fields = Place(_GroupBox9, "Field count", 1, 1, null);
-			_btnGenericCommand_get_return_code = Place(_GroupBox9, "Return code", 2, 1, null);
+			_btnGenericCommand_X = Place(_GroupBox9, "X report", 0, 0, btnGenericCommand_X_Click);
+			_btnGenericCommand_TechnicalTticket = Place(_GroupBox9, "Technical ticket", 1, 0, btnGenericCommand_TechnicalTticket_Click);
+			_Button1 = Place(_GroupBox9, "Answer", 2, 0, Button1_Click);
+			_Button2 = Place(_GroupBox9, "Answer fields", 0, 1, Button2_Click);
+			_btnGenericCommand_get_qty_output_fields = Place(_GroupBox9, "Field count", 1, 1, btnGenericCommand_get_qty_output_fields_Click);
+			_btnGenericCommand_get_return_code = Place(_GroupBox9, "Return code", 2, 1, btnGenericCommand_get_return_code_Click);
 			_btnGenericCommand_get_printer_status = Place(_GroupBox9, "Printer status", 0, 2, btnPrinterStatus_Click);
 			_btnGenericCommand_get_fiscal_status = Place(_GroupBox9, "Fiscal status", 1, 2, btnFiscalStatus_Click);
 
 			_GroupBox8 = Group("Logo", 932, 249, 3, 1);
-			_btnLoadLogoBrowser = Place(_GroupBox8, "Pick file...", 0, 0, null);
-			_btnLoadLogo = Place(_GroupBox8, "Load logo", 1, 0, null);
-			_btnDeleteLogo = Place(_GroupBox8, "Delete logo", 2, 0, null);
+			_btnLoadLogoBrowser = Place(_GroupBox8, "Pick file...", 0, 0, btnLoadLogoBrowser_Click);
+			_btnLoadLogo = Place(_GroupBox8, "Load logo", 1, 0, btnLoadLogo_Click);
+			_btnDeleteLogo = Place(_GroupBox8, "Delete logo", 2, 0, btnDeleteLogo_Click);
 
 			_labelVersion = new Label();
 			_labelVersion.Text = "Example " + EXAMPLE_VERSION;

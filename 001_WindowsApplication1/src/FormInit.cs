@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -120,6 +121,26 @@ namespace WindowsApplication1
 		private void SetDateTime(string fecha_hora)
 		{
 			ShowResult("EstablecerFechaHora", EstablecerFechaHora(ref fecha_hora));
+		}
+
+		private void SendCommand(string comando)
+		{
+			ShowResult("EnviarComando " + comando, EnviarComando(ref comando));
+		}
+
+		// Runs on AlmacenarLogoFiscalThread; the window is put back on its own thread.
+		private void AlmacenarLogoFiscal()
+		{
+			string path = AlmacenarLogoFiscalNombre ?? "";
+			int codigo = CargarLogo(ref path);
+			string campos = AnswerFields();
+			AlmacenarLogoFiscalDeleteChangeGUI = () =>
+			{
+				ShowResult("CargarLogo " + path, codigo, campos);
+				_progressLoadLogo.Visible = false;
+				_btnLoadLogo.Enabled = true;
+			};
+			Invoke(AlmacenarLogoFiscalDeleteChangeGUI);
 		}
 
 		// The range that the radio button picks: Z numbers or dates.
@@ -406,6 +427,92 @@ namespace WindowsApplication1
 		private void btnErrorDescription_Click(object sender, EventArgs e)
 		{
 			Query((respuesta, largo) => ConsultarDescripcionDeError(ConsultarUltimoError(), respuesta, largo), "ConsultarDescripcionDeError");
+		}
+
+		private void btnGenericCommand_X_Click(object sender, EventArgs e)
+		{
+			SendCommand("0802|0000");
+		}
+
+		private void btnGenericCommand_TechnicalTticket_Click(object sender, EventArgs e)
+		{
+			SendCommand("0804|0000");
+		}
+
+		private void btnFeedPaper_Click(object sender, EventArgs e)
+		{
+			SendCommand("0701|0000|3");
+		}
+
+		private void btnCutPaper_Click(object sender, EventArgs e)
+		{
+			SendCommand("0702|0000");
+		}
+
+		private void Button1_Click(object sender, EventArgs e)
+		{
+			IntPtr buffer_salida = Marshal.AllocHGlobal(MAX_ANSWER);
+			int largo_final = 0;
+			ShowResult("ObtenerRespuesta", ObtenerRespuesta(buffer_salida, MAX_ANSWER, ref largo_final), Marshal.PtrToStringAnsi(buffer_salida, largo_final));
+			Marshal.FreeHGlobal(buffer_salida);
+		}
+
+		private void Button2_Click(object sender, EventArgs e)
+		{
+			ShowResult("ObtenerRespuestaExtendida", ERROR_NINGUNO, AnswerFields());
+		}
+
+		private void btnGenericCommand_get_qty_output_fields_Click(object sender, EventArgs e)
+		{
+			ShowValue("ObtenerCantidadCamposRespuestaExtendida", ObtenerCantidadCamposRespuestaExtendida());
+		}
+
+		private void btnGenericCommand_get_return_code_Click(object sender, EventArgs e)
+		{
+			ShowValue("ObtenerCodigoRetorno", ObtenerCodigoRetorno());
+		}
+
+		private void btnLoadLogoBrowser_Click(object sender, EventArgs e)
+		{
+			using (OpenFileDialog dialogo = new OpenFileDialog())
+				if (dialogo.ShowDialog(this) == DialogResult.OK)
+					AlmacenarLogoFiscalNombre = dialogo.FileName;
+		}
+
+		private void btnLoadLogo_Click(object sender, EventArgs e)
+		{
+			_btnLoadLogo.Enabled = false;
+			_progressLoadLogo.Style = ProgressBarStyle.Marquee;
+			_progressLoadLogo.Visible = true;
+			AlmacenarLogoFiscalThreadStart = AlmacenarLogoFiscal;
+			AlmacenarLogoFiscalThread = new System.Threading.Thread(AlmacenarLogoFiscalThreadStart);
+			AlmacenarLogoFiscalThread.Start();
+		}
+
+		private void btnDeleteLogo_Click(object sender, EventArgs e)
+		{
+			ShowResult("EliminarLogo", EliminarLogo());
+		}
+
+		private void chckEnable_CheckedChanged(object sender, EventArgs e)
+		{
+			ShowResult(_chckEnable.Checked ? "ComenzarLog" : "DetenerLog", _chckEnable.Checked ? ComenzarLog(true) : DetenerLog());
+		}
+
+		private void Button3_Click(object sender, EventArgs e)
+		{
+			ShowResult("PausarLog", PausarLog());
+		}
+
+		private void Button4_Click(object sender, EventArgs e)
+		{
+			ShowResult("ReanudarLog", ReanudarLog());
+		}
+
+		private void btnShowLog_Click(object sender, EventArgs e)
+		{
+			if (File.Exists("log.txt"))
+				_ctrlRichTextBoxLog.LoadFile("log.txt", RichTextBoxStreamType.PlainText);
 		}
 	}
 }
