@@ -16,6 +16,7 @@ static const char *descripcion[] = { "No error", "Printer not connected", "Inval
 	"Range outside the Z closures", "Invalid date", "Unknown command", "Malformed command",
 	"Cannot write the file", "Fiscal memory full", "No closures pending download", "Line number out of range", "Cannot read the logo file", "No logo loaded", "The log is not in that state", "Unknown error code" };
 
+enum { VERSION_EQUIPO_MAYOR = 2, VERSION_EQUIPO_MENOR = 1 };
 typedef struct { int docs; double total; char fecha[11]; } Cierre;
 
 static char puerto[64], encabezado[11][128], cola[11][128], identificacion[10][256], item[100][256], campo[32][256];
@@ -204,7 +205,7 @@ int ConsultarVersionEquipo(char *respuesta, int largo, int *mayor, int *menor)
 {
 	char texto[128];
 	REQUIERE(CUALQUIERA);
-	*mayor = 2; *menor = 1;
+	*mayor = VERSION_EQUIPO_MAYOR; *menor = VERSION_EQUIPO_MENOR;
 	snprintf(texto, sizeof texto, "stand-in printer on %s at %d bps", puerto, velocidad);
 	copiar(respuesta, largo, texto);
 	FIN(OK);
@@ -513,7 +514,7 @@ int EnviarComando(const char *comando)
 		cierre_x();
 		break;
 	case 0x0804: /* technical ticket: the printer's version and point of sale */
-		responder("2.1");
+		responder("%d.%d", VERSION_EQUIPO_MAYOR, VERSION_EQUIPO_MENOR);
 		responder("%05d", punto_de_venta);
 		break;
 	case 0x0E02: /* one identification field */
