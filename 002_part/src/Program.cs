@@ -72,10 +72,10 @@ class Program
         void _test_dnf()
         {
             // variables
-            string fs = "x'02'";
-            string gs = "x'00'";
-            string esc = "x'1B'";
-            string eof = "x'80'";
+            string fs = "\x02";
+            string gs = "\x00";
+            string esc = "\x1B";
+            string eof = "\x80";
 
             // fe
             string a0 = "";
@@ -84,9 +84,9 @@ class Program
             string a3 = "";
             string a4 = "";
 
-            a0 = "x'02'";
-            a1 = "x'A2'"; // "A0"; "A1"; "A2" - Posicion identificadora del ticket/remito; "A0" Operador; "A1" N° de Tique / B - Cajero; "A2" N° de Remito / C - Marcador 1
-            a2 = "x'03'"; // "01"; "02"; "03" - Tipo de Emisión de la línea; "01" - Transparente y no alterable desde la aplicación; "02" - Transparente pero se puede anular o modificar solo desde el Host; "3" - Totalmente editable por el operador o Host
+            a0 = "\x02";
+            a1 = "\xA2"; // "A0"; "A1"; "A2" - Posicion identificadora del ticket/remito; "A0" Operador; "A1" N° de Tique / B - Cajero; "A2" N° de Remito / C - Marcador 1
+            a2 = "\x03"; // "01"; "02"; "03" - Tipo de Emisión de la línea; "01" - Transparente y no alterable desde la aplicación; "02" - Transparente pero se puede anular o modificar solo desde el Host; "3" - Totalmente editable por el operador o Host
             a3 = fs;
             a4 = gs;
 
@@ -94,9 +94,9 @@ class Program
 
             /**************************/
 
-            a0 = "x'00'";
-            a1 = "x'00'";
-            a2 = "x'00'";
+            a0 = "\x00";
+            a1 = "\x00";
+            a2 = "\x00";
             a3 = fs;
             a4 = gs;
 
@@ -104,9 +104,9 @@ class Program
 
             /**************************/
 
-            a0 = "x'00'";
-            a1 = "x'00'";
-            a2 = "x'00'";
+            a0 = "\x00";
+            a1 = "\x00";
+            a2 = "\x00";
             a3 = fs;
             a4 = gs;
 
@@ -115,8 +115,8 @@ class Program
             int ret = 0;
 
             ret = EnviarComando("");
-            ret |= EnviarComando("0E02|0000|" + _a);
-            ret |= EnviarComando("0E06|0001|1|" + _a + "|2|" + _z + "|3|" + _r);
+            if (ret == 0) ret = EnviarComando("0E02|0000|" + _a);
+            if (ret == 0) ret = EnviarComando("0E06|0001|1|" + _a + "|2|" + _z + "|3|" + _r);
 
             Console("- DNFH        |        Error: 0x" + ret.ToString("X4"));
             Console("              |  Descripcion: " + error_descripcion(ret));
