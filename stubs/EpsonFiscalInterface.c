@@ -106,10 +106,11 @@ static int rango(const char *desde, const char *hasta, int *primero, int *ultimo
 	return *primero < 1 || *ultimo_z > zetas || *primero > *ultimo_z ? E_RANGO : OK;
 }
 
-static void hoy(char *texto)
+/* The printer's clock, in the given format: this machine's plus the offset that the last set left. */
+static void reloj(char *texto, int largo, const char *formato)
 {
 	time_t t = time(NULL) + desfase;
-	strftime(texto, 11, "%Y-%m-%d", localtime(&t));
+	strftime(texto, largo, formato, localtime(&t));
 }
 
 static int descargar(int primero, int ultimo_z, const char *directorio)
@@ -350,9 +351,10 @@ int ObtenerRespuestaExtendida(int numero_campo, char *buffer, int largo, int *la
 	return OK;
 }
 
-static void cierre_x(void)
+/* A closure's answer: its number, then the documents and the total of the fiscal day. */
+static void resumen_cierre(int numero)
 {
-	responder("%04d", ++cierres_x);
+	responder("%04d", numero);
 	responder("%d", docs_dia);
 	responder("%.2f", total_dia);
 }
@@ -360,7 +362,7 @@ static void cierre_x(void)
 int ImprimirCierreX(void)
 {
 	REQUIERE(NINGUNO);
-	cierre_x();
+	resumen_cierre(++cierres_x);
 	FIN(OK);
 }
 
@@ -370,10 +372,8 @@ int ImprimirCierreZ(void)
 	EXIGIR(zetas < 1000, E_MEMORIA);
 	cierre[zetas].docs = docs_dia;
 	cierre[zetas].total = total_dia;
-	hoy(cierre[zetas++].fecha);
-	responder("%04d", zetas);
-	responder("%d", docs_dia);
-	responder("%.2f", total_dia);
+	reloj(cierre[zetas++].fecha, 11, "%Y-%m-%d");
+	resumen_cierre(zetas);
 	jornada_abierta = docs_dia = 0;
 	total_dia = 0;
 	FIN(OK);
@@ -447,7 +447,7 @@ int ConsultarEncabezado(int n, char *respuesta, int largo) { FIN(linea(encabezad
 int EstablecerCola(int n, const char *desc) { FIN(linea(cola, n, desc, NULL, 0)); }
 int ConsultarCola(int n, char *respuesta, int largo) { FIN(linea(cola, n, NULL, respuesta, largo)); }
 
-/* The printer's clock is this machine's plus the offset that the last set left. */
+/* Sets the offset that the printer's clock adds to this machine's. */
 int EstablecerFechaHora(const char *fecha_hora)
 {
 	struct tm t = { 0 }; char resto;
@@ -462,9 +462,8 @@ int EstablecerFechaHora(const char *fecha_hora)
 
 int ConsultarFechaHora(char *respuesta, int largo)
 {
-	time_t t = time(NULL) + desfase;
 	REQUIERE(CUALQUIERA);
-	strftime(respuesta, largo, "%Y-%m-%d %H:%M:%S", localtime(&t));
+	reloj(respuesta, largo, "%Y-%m-%d %H:%M:%S");
 	FIN(OK);
 }
 
@@ -511,7 +510,7 @@ int EnviarComando(const char *comando)
 		break;
 	case 0x0802: /* X report, as ImprimirCierreX */
 		EXIGIR(!doc_tipo, E_DOC_ABIERTO);
-		cierre_x();
+		resumen_cierre(++cierres_x);
 		break;
 	case 0x0804: /* technical ticket: the printer's version and point of sale */
 		responder("%d.%d", VERSION_EQUIPO_MAYOR, VERSION_EQUIPO_MENOR);
