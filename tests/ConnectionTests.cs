@@ -54,7 +54,7 @@ public class ConnectionTests
 	public void TheConsoleProgramRunsItsWholeSequence()
 	{
 		string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-		ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.GetFullPath("002_part.exe") + "\"") { WorkingDirectory = folder, RedirectStandardOutput = true, UseShellExecute = false };
+		ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.GetFullPath("ConsoleExample.exe") + "\"") { WorkingDirectory = folder, RedirectStandardOutput = true, UseShellExecute = false };
 		using (Process program = Process.Start(start))
 		{
 			string output = program.StandardOutput.ReadToEnd();
