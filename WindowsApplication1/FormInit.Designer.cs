@@ -306,7 +306,7 @@ namespace WindowsApplication1
 		private Button _btnDownloadPeriodDelete;
 		private GroupBox _GroupBox11;
 		private Label _Label17;
-		private TextBox _LblDateTimeNew;
+		private TextBox _txtDateTimeNew;
 		private Button _btnDateTimeSync;
 		private Button _btnDateTimeGet;
 		private Button _btnDateTimeNewSet;
@@ -520,10 +520,10 @@ namespace WindowsApplication1
 			_GroupBox11 = Group("Date and time", 8, 413, 3, 3);
 			_btnDateTimeGet = Place(_GroupBox11, "Get", 0, 0, btnDateTimeGet_Click);
 			_Label17 = Place(new Label(), _GroupBox11, "New", 0, 1);
-			_LblDateTimeNew = Place(new TextBox(), _GroupBox11, DateTime.Now.ToString(DATE_TIME_FORMAT), 1, 1, 2);
+			_txtDateTimeNew = Place(new TextBox(), _GroupBox11, DateTime.Now.ToString(DATE_TIME_FORMAT), 1, 1, 2);
 			_btnDateTimeNewSet = Place(_GroupBox11, "Set", 0, 2, btnDateTimeNewSet_Click);
 			_btnDateTimeSync = Place(_GroupBox11, "Sync with this PC", 1, 2, btnDateTimeSync_Click);
-			_ToolTip1.SetToolTip(_LblDateTimeNew, DATE_TIME_FORMAT);
+			_ToolTip1.SetToolTip(_txtDateTimeNew, DATE_TIME_FORMAT);
 
 			_GroupBox12 = Group("Library log", 8, 522, 3, 2);
 			_chckEnable = Place(new CheckBox(), _GroupBox12, "Enable", 0, 0);

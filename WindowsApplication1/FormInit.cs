@@ -381,7 +381,7 @@ namespace WindowsApplication1
 
 		private void btnDateTimeNewSet_Click(object sender, EventArgs e)
 		{
-			SetDateTime(_LblDateTimeNew.Text);
+			SetDateTime(_txtDateTimeNew.Text);
 		}
 
 		private void btnDateTimeSync_Click(object sender, EventArgs e)

@@ -26,10 +26,10 @@ public class SettingsAndStatusTests
 	{
 		using (Window window = new Window())
 		{
-			window.Get<TextBox>("LblDateTimeNew").Text = "2031-02-03 04:05:06";
+			window.Get<TextBox>("txtDateTimeNew").Text = "2031-02-03 04:05:06";
 			Assert.Contains("EstablecerFechaHora | 0x0000", window.Click("btnDateTimeNewSet"));
 			Assert.StartsWith("2031-02-03 04:0", window.Data("btnGetDateTime"));
-			window.Get<TextBox>("LblDateTimeNew").Text = "2031-02-30 04:05";
+			window.Get<TextBox>("txtDateTimeNew").Text = "2031-02-30 04:05";
 			Assert.Contains("EstablecerFechaHora | 0x000B | Invalid date", window.Click("btnDateTimeNewSet"));
 			window.Click("btnDateTimeSync");
 			Assert.StartsWith(DateTime.Now.ToString("yyyy-MM-dd HH:"), window.Data("btnDateTimeGet"));
