@@ -259,7 +259,7 @@ namespace WindowsApplication1
 		private Button _btnOpen_DNFH;
 		private Button _btnFreeLine_DNFH;
 		private Label _Label9;
-		private Button _btnPrefernces;
+		private Button _btnPreferences;
 		private Button _btnGetHeader;
 		private Button _btnSetHeader;
 		private Button _btnGetTrailer;
@@ -270,7 +270,7 @@ namespace WindowsApplication1
 		private Label _Label10;
 		private Button _btnGetLastVoucherNumber_DNFH;
 		private Button _btnClose_DNFH;
-		private Button _btnPrefernces_DNFH;
+		private Button _btnPreferences_DNFH;
 		private ComboBox _cmbGetTypeStatus;
 		private Label _Label12;
 		private Button _btnGetTypeStatus;
@@ -298,7 +298,7 @@ namespace WindowsApplication1
 		private Microsoft.VisualBasic.PowerPacks.ShapeContainer _ShapeContainer2;
 		private Microsoft.VisualBasic.PowerPacks.LineShape _LineShape1;
 		private ToolStripProgressBar _progressLoadLogo;
-		private Button _btnGenericCommand_TechnicalTticket;
+		private Button _btnGenericCommand_TechnicalTicket;
 		private Button _btnLoadLogoBrowser;
 		private Button _btnCancel_DNFH;
 		private Button _btnDownloadPeriodPending;
@@ -535,7 +535,7 @@ namespace WindowsApplication1
 			_GroupBox4 = Group("Fiscal voucher", 358, 4, 5, 6);
 			_Label5 = Place(new Label(), _GroupBox4, "Type", 0, 0);
 			_cmbOpenVoucher = Place(_GroupBox4, 1, 0, 2, ComboBoxStyle.DropDownList, "TIQUET", "TIQUE_FACTURA", "TIQUE_NOTA_DE_CREDITO", "TIQUE_NOTA_DE_DEBITO");
-			_btnPrefernces = Place(_GroupBox4, "Customer data", 3, 0, btnPrefernces_Click);
+			_btnPreferences = Place(_GroupBox4, "Customer data", 3, 0, btnPreferences_Click);
 			_btnOpen = Place(_GroupBox4, "Open", 4, 0, btnOpen_Click);
 			_Label6 = Place(new Label(), _GroupBox4, "Sell", 0, 1);
 			_btnItemUp = Place(_GroupBox4, "Add item", 1, 1, btnItemUp_Click);
@@ -566,7 +566,7 @@ namespace WindowsApplication1
 			_GroupBox10 = Group("Non-fiscal document (DNFH)", 358, 194, 5, 3);
 			_Label7 = Place(new Label(), _GroupBox10, "Type", 0, 0);
 			_cmbOpenVoucherDNFH = Place(_GroupBox10, 1, 0, 2, ComboBoxStyle.DropDownList, "DNFH_GENERIC", "DNFH_INTERNAL_USE", "DNFH_VALORIZADO_REMITO_R", "DNFH_VALORIZADO_REMITO_X", "DNFH_VALORIZADO_RECIBO_X", "DNFH_VALORIZADO_PRESUPUESTO_X", "DNFH_VALORIZADO_DONACION");
-			_btnPrefernces_DNFH = Place(_GroupBox10, "Customer data", 3, 0, LoadSampleCustomer);
+			_btnPreferences_DNFH = Place(_GroupBox10, "Customer data", 3, 0, LoadSampleCustomer);
 			_btnOpen_DNFH = Place(_GroupBox10, "Open", 4, 0, btnOpen_DNFH_Click);
 			_Label10 = Place(new Label(), _GroupBox10, "Text", 0, 1);
 			_btnFreeLine_DNFH = Place(_GroupBox10, "Free line", 1, 1, btnFreeLine_DNFH_Click);
@@ -610,7 +610,7 @@ namespace WindowsApplication1
 
 			_GroupBox9 = Group("Generic command", 932, 140, 3, 3);
 			_btnGenericCommand_X = Place(_GroupBox9, "X report", 0, 0, btnGenericCommand_X_Click);
-			_btnGenericCommand_TechnicalTticket = Place(_GroupBox9, "Technical ticket", 1, 0, btnGenericCommand_TechnicalTticket_Click);
+			_btnGenericCommand_TechnicalTicket = Place(_GroupBox9, "Technical ticket", 1, 0, btnGenericCommand_TechnicalTicket_Click);
 			_Button1 = Place(_GroupBox9, "Answer", 2, 0, Button1_Click);
 			_Button2 = Place(_GroupBox9, "Answer fields", 0, 1, Button2_Click);
 			_btnGenericCommand_get_qty_output_fields = Place(_GroupBox9, "Field count", 1, 1, btnGenericCommand_get_qty_output_fields_Click);

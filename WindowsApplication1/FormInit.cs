@@ -184,7 +184,7 @@ namespace WindowsApplication1
 			Query(ConsultarNumeroPuntoDeVenta);
 		}
 
-		private void btnPrefernces_Click(object sender, EventArgs e)
+		private void btnPreferences_Click(object sender, EventArgs e)
 		{
 			string comprobante_asociado = "Tique factura 00001-00000012";
 			LoadSampleCustomer(sender, e);
@@ -434,7 +434,7 @@ namespace WindowsApplication1
 			SendCommand("0802|0000");
 		}
 
-		private void btnGenericCommand_TechnicalTticket_Click(object sender, EventArgs e)
+		private void btnGenericCommand_TechnicalTicket_Click(object sender, EventArgs e)
 		{
 			SendCommand("0804|0000");
 		}

@@ -12,7 +12,7 @@ public class ClosureAndDownloadTests
 		{
 			window.Get<ComboBox>("cmbOpenVoucherDNFH").SelectedItem = "DNFH_VALORIZADO_RECIBO_X";
 			string last = window.Data("btnGetLastVoucherNumber_DNFH");
-			Assert.Contains("CargarDatosCliente | 0x0000", window.Click("btnPrefernces_DNFH"));
+			Assert.Contains("CargarDatosCliente | 0x0000", window.Click("btnPreferences_DNFH"));
 			window.Click("btnOpen_DNFH");
 			Assert.Contains("ImprimirTextoLibre | 0x0000", window.Click("btnFreeLine_DNFH"));
 			Assert.Equal(3, window.Click("btn_MultiFreeLine_DNFH").Split(new[] { "ImprimirTextoLibre | 0x0000" }, StringSplitOptions.None).Length - 1);

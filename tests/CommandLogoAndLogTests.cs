@@ -17,7 +17,7 @@ public class CommandLogoAndLogTests
 			Assert.StartsWith($"ObtenerRespuestaExtendida | 0x0000 | No error | {x + 1:D4} | ", window.Click("Button2"));
 			Assert.Matches($@"^ObtenerRespuesta \| 0x0000 \| No error \| 0000\|000[0-9A-F]\|0000\|{x + 1:D4}\|", window.Click("Button1"));
 			Assert.Equal("0x0000", window.Data("btnGenericCommand_get_return_code"));
-			window.Click("btnGenericCommand_TechnicalTticket");
+			window.Click("btnGenericCommand_TechnicalTicket");
 			Assert.Contains("ObtenerRespuestaExtendida | 0x0000 | No error | 2.1 | 00001", window.Click("Button2"));
 			foreach (string command in new[] { "08|0000", "0802", "FFFF|0000" })
 				typeof(FormInit).GetMethod("SendCommand", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window.Form, new object[] { command });

@@ -67,7 +67,7 @@ public class FiscalVoucherTests
 			Assert.Contains("CerrarComprobante | 0x0004", window.Click("btnClose"));
 			window.Get<ComboBox>("cmbOpenVoucher").SelectedItem = "TIQUE_NOTA_DE_CREDITO";
 			Assert.Contains("AbrirComprobante | 0x0007 | A credit or debit note needs an associated voucher", window.Click("btnOpen"));
-			Assert.Contains("CargarComprobanteAsociado | 0x0000", window.Click("btnPrefernces"));
+			Assert.Contains("CargarComprobanteAsociado | 0x0000", window.Click("btnPreferences"));
 			Assert.Contains("AbrirComprobante | 0x0000", window.Click("btnOpen"));
 			Assert.Contains("AbrirComprobante | 0x0005 | A document is already open", window.Click("btnOpen"));
 			Assert.Contains("ImprimirItem | 0x0008 | No such item to void", window.Click("btnItemDown"));
