@@ -278,7 +278,7 @@ namespace WindowsApplication1
 		private Button _btnFiscalStatus;
 		private Button _btnErrorDescription;
 		private Button _btnLastError;
-		private Button _Button3;
+		private Button _btnPauseLog;
 		private Microsoft.VisualBasic.PowerPacks.ShapeContainer _ShapeContainer1;
 		private Microsoft.VisualBasic.PowerPacks.RectangleShape _RectangleShape1;
 		private RadioButton _rdbtnByDate;
@@ -289,7 +289,7 @@ namespace WindowsApplication1
 		private RadioButton _rdbtnByClosureZ;
 		private RichTextBox _ctrlRichTextBoxLog;
 		private ToolStripStatusLabel _ToolStripStatusLabel4;
-		private Button _Button4;
+		private Button _btnResumeLog;
 		private Label _labelVersion;
 		private Label _Label16;
 		private TextBox _txtHeaderTrailerDescription;
@@ -310,8 +310,8 @@ namespace WindowsApplication1
 		private Button _btnDateTimeSync;
 		private Button _btnDateTimeGet;
 		private Button _btnDateTimeNewSet;
-		private Button _Button1;
-		private Button _Button2;
+		private Button _btnGenericCommand_get_answer;
+		private Button _btnGenericCommand_get_output_fields;
 		private Button _btnGenericCommand_get_qty_output_fields;
 		private Button _btnGenericCommand_get_return_code;
 		private Button _btnGenericCommand_get_printer_status;
@@ -528,8 +528,8 @@ namespace WindowsApplication1
 			_GroupBox12 = Group("Library log", 8, 522, 3, 2);
 			_chckEnable = Place(new CheckBox(), _GroupBox12, "Enable", 0, 0);
 			_chckEnable.CheckedChanged += chckEnable_CheckedChanged;
-			_Button3 = Place(_GroupBox12, "Pause", 1, 0, Button3_Click);
-			_Button4 = Place(_GroupBox12, "Resume", 2, 0, Button4_Click);
+			_btnPauseLog = Place(_GroupBox12, "Pause", 1, 0, btnPauseLog_Click);
+			_btnResumeLog = Place(_GroupBox12, "Resume", 2, 0, btnResumeLog_Click);
 			_btnShowLog = Place(_GroupBox12, "Show log", 0, 1, btnShowLog_Click);
 
 			_GroupBox4 = Group("Fiscal voucher", 358, 4, 5, 6);
@@ -611,8 +611,8 @@ namespace WindowsApplication1
 			_GroupBox9 = Group("Generic command", 932, 140, 3, 3);
 			_btnGenericCommand_X = Place(_GroupBox9, "X report", 0, 0, btnGenericCommand_X_Click);
 			_btnGenericCommand_TechnicalTicket = Place(_GroupBox9, "Technical ticket", 1, 0, btnGenericCommand_TechnicalTicket_Click);
-			_Button1 = Place(_GroupBox9, "Answer", 2, 0, Button1_Click);
-			_Button2 = Place(_GroupBox9, "Answer fields", 0, 1, Button2_Click);
+			_btnGenericCommand_get_answer = Place(_GroupBox9, "Answer", 2, 0, btnGenericCommand_get_answer_Click);
+			_btnGenericCommand_get_output_fields = Place(_GroupBox9, "Answer fields", 0, 1, btnGenericCommand_get_output_fields_Click);
 			_btnGenericCommand_get_qty_output_fields = Place(_GroupBox9, "Field count", 1, 1, btnGenericCommand_get_qty_output_fields_Click);
 			_btnGenericCommand_get_return_code = Place(_GroupBox9, "Return code", 2, 1, btnGenericCommand_get_return_code_Click);
 			_btnGenericCommand_get_printer_status = Place(_GroupBox9, "Printer status", 0, 2, btnPrinterStatus_Click);

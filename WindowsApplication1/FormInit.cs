@@ -449,7 +449,7 @@ namespace WindowsApplication1
 			SendCommand("0702|0000");
 		}
 
-		private void Button1_Click(object sender, EventArgs e)
+		private void btnGenericCommand_get_answer_Click(object sender, EventArgs e)
 		{
 			IntPtr buffer_salida = Marshal.AllocHGlobal(MAX_ANSWER);
 			int largo_final = 0;
@@ -457,7 +457,7 @@ namespace WindowsApplication1
 			Marshal.FreeHGlobal(buffer_salida);
 		}
 
-		private void Button2_Click(object sender, EventArgs e)
+		private void btnGenericCommand_get_output_fields_Click(object sender, EventArgs e)
 		{
 			ShowResult("ObtenerRespuestaExtendida", ERROR_NINGUNO, AnswerFields());
 		}
@@ -499,12 +499,12 @@ namespace WindowsApplication1
 			ShowResult(_chckEnable.Checked ? "ComenzarLog" : "DetenerLog", _chckEnable.Checked ? ComenzarLog(true) : DetenerLog());
 		}
 
-		private void Button3_Click(object sender, EventArgs e)
+		private void btnPauseLog_Click(object sender, EventArgs e)
 		{
 			ShowResult("PausarLog", PausarLog());
 		}
 
-		private void Button4_Click(object sender, EventArgs e)
+		private void btnResumeLog_Click(object sender, EventArgs e)
 		{
 			ShowResult("ReanudarLog", ReanudarLog());
 		}

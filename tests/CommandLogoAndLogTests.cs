@@ -14,11 +14,11 @@ public class CommandLogoAndLogTests
 			int x = int.Parse(window.Data("btnX"));
 			Assert.Contains("EnviarComando 0802|0000 | 0x0000", window.Click("btnGenericCommand_X"));
 			Assert.Equal("0x0003", window.Data("btnGenericCommand_get_qty_output_fields"));
-			Assert.StartsWith($"ObtenerRespuestaExtendida | 0x0000 | No error | {x + 1:D4} | ", window.Click("Button2"));
-			Assert.Matches($@"^ObtenerRespuesta \| 0x0000 \| No error \| 0000\|000[0-9A-F]\|0000\|{x + 1:D4}\|", window.Click("Button1"));
+			Assert.StartsWith($"ObtenerRespuestaExtendida | 0x0000 | No error | {x + 1:D4} | ", window.Click("btnGenericCommand_get_output_fields"));
+			Assert.Matches($@"^ObtenerRespuesta \| 0x0000 \| No error \| 0000\|000[0-9A-F]\|0000\|{x + 1:D4}\|", window.Click("btnGenericCommand_get_answer"));
 			Assert.Equal("0x0000", window.Data("btnGenericCommand_get_return_code"));
 			window.Click("btnGenericCommand_TechnicalTicket");
-			Assert.Contains("ObtenerRespuestaExtendida | 0x0000 | No error | 2.1 | 00001", window.Click("Button2"));
+			Assert.Contains("ObtenerRespuestaExtendida | 0x0000 | No error | 2.1 | 00001", window.Click("btnGenericCommand_get_output_fields"));
 			foreach (string command in new[] { "08|0000", "0802", "FFFF|0000" })
 				typeof(FormInit).GetMethod("SendCommand", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window.Form, new object[] { command });
 			Assert.Contains("EnviarComando 0802 | 0x000D | Malformed command\nEnviarComando FFFF|0000 | 0x000C | Unknown command", window.Get<RichTextBox>("ctrlRichTextBoxLog").Text);
@@ -31,9 +31,9 @@ public class CommandLogoAndLogTests
 		using (Window window = new Window())
 		{
 			window.Click("btnFeedPaper");
-			int lines = int.Parse(window.Data("Button2"));
+			int lines = int.Parse(window.Data("btnGenericCommand_get_output_fields"));
 			Assert.Contains("EnviarComando 0701|0000|3 | 0x0000", window.Click("btnFeedPaper"));
-			Assert.Equal(lines + 3, int.Parse(window.Data("Button2")));
+			Assert.Equal(lines + 3, int.Parse(window.Data("btnGenericCommand_get_output_fields")));
 			Assert.Contains("EnviarComando 0702|0000 | 0x0000", window.Click("btnCutPaper"));
 		}
 	}
@@ -72,9 +72,9 @@ public class CommandLogoAndLogTests
 		{
 			window.Get<CheckBox>("chckEnable").Checked = true;
 			window.Click("btnDllVersion");
-			Assert.Contains("PausarLog | 0x0000", window.Click("Button3"));
+			Assert.Contains("PausarLog | 0x0000", window.Click("btnPauseLog"));
 			window.Click("btnGetFiscalizationData");
-			Assert.Contains("ReanudarLog | 0x0000", window.Click("Button4"));
+			Assert.Contains("ReanudarLog | 0x0000", window.Click("btnResumeLog"));
 			window.Get<CheckBox>("chckEnable").Checked = false;
 			window.Get<Button>("btnShowLog").PerformClick();
 			string log = window.Get<RichTextBox>("ctrlRichTextBoxLog").Text;
@@ -82,7 +82,7 @@ public class CommandLogoAndLogTests
 			Assert.Contains("ConsultarVersionDll -> 0x0000\n", log);
 			Assert.DoesNotContain("ConsultarNumeroPuntoDeVenta", log);
 			Assert.Contains("ReanudarLog -> 0x0000\nDetenerLog -> 0x0000", log);
-			Assert.Contains("ReanudarLog | 0x0014 | The log is not in that state", window.Click("Button4"));
+			Assert.Contains("ReanudarLog | 0x0014 | The log is not in that state", window.Click("btnResumeLog"));
 		}
 	}
 }
