@@ -45,7 +45,7 @@ class Program
     internal static extern int CerrarComprobante();
 
     [DllImport("EpsonFiscalInterface", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
-    internal static extern int Descargar(String d, String h, String dir);
+    internal static extern int Descargar(String desde, String hasta, String directorio);
 
     [DllImport("EpsonFiscalInterface", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
     internal static extern int CargarTextoExtra(String pCadena);
@@ -139,10 +139,10 @@ class Program
         void _test_audit()
         {
             var fichero = 500;
-            var desde1 = "1";
-            var hasta2 = "2";
+            var desde = "1";
+            var hasta = "2";
 
-            var rc = ImprimirAuditoria(fichero, desde1, hasta2);
+            var rc = ImprimirAuditoria(fichero, desde, hasta);
             Console("- Auditoria   |        Error: 0x" + rc.ToString("X4"));
             Console("              |  Descripcion: " + error_descripcion(rc));
             Console("");
